@@ -5,7 +5,6 @@ using WelbeNia.Models;
 using WelbeNia.Services;
 using WelbeNia.Views;
 using Naxam.Controls.Forms;
-using Naxam.TopTab.Forms;
 using System;
 using System.Collections.Generic;
 using Xamarin.Essentials;

@@ -1,4 +1,3 @@
-using WelbeNia.DependancyServices;
 using WelbeNia.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -8,7 +7,6 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 
 using Plugin.Settings;
-using WelbeNia.Utility;
 
 namespace WelbeNia.UserControls
 {

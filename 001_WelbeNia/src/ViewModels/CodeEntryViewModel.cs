@@ -124,7 +124,7 @@ namespace WelbeNia.ViewModels
 
                 // Only the Redeemed response gets its own message here; expired and every other
                 // error show as invalid.
-                if (confirmation.Result == CheckCodeResult.ResultCode.Error)
+                if (confirmation.Result == CheckCodeResult.ResultStatus.Failure)
                 {
                     // Invalid!
                     customerCode.Errors = new List<string>() { (confirmation.ResultResponse == Models.CheckCodeResult.ResultCodeMessage.Redeemed ? "This code has already been redeemed" : "This code is invalid") };
@@ -169,7 +169,7 @@ namespace WelbeNia.ViewModels
 
                 // Each error response maps to one message on the field, so the entry shows why the
                 // code was refused.
-                if (codeCheck.Result == CheckCodeResult.ResultCode.Error)
+                if (codeCheck.Result == CheckCodeResult.ResultStatus.Failure)
                 {
                     // Invalid!
                     switch (codeCheck.ResultResponse)

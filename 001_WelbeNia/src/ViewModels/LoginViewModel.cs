@@ -7,7 +7,6 @@ using Xamarin.Forms;
 using WelbeNia.Models;
 using WelbeNia.Helpers;
 using WelbeNia.Views;
-using WelbeNia.Extensions;
 using Acr.UserDialogs;
 
 namespace WelbeNia.ViewModels

@@ -250,7 +250,7 @@ namespace WelbeNia.ViewModels
             {
                 ValidationMessage = "An email is required."
             });
-            password.Validations.Add(new PasswordIsValid<string>
+            password.Validations.Add(new PasswordIsValidLength<string>
             {
                 ValidationMessage = "Password should be at least 6 characters, including one uppercase and one lowercase letter."
             });

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace WelbeNia.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class BlackboardsPage : ContentPage
 	{
 		private CollectionView NavigationStack;
@@ -36,7 +35,7 @@ namespace WelbeNia.Views
 				HeightRequest = 50,
 				Margin = new Thickness (0),
 				ItemsLayout = new LinearItemsLayout (ItemsLayoutOrientation.Horizontal),
-				ItemTemplate = new DataTemplate (LoadNavigationItemTemplate)
+				ItemTemplate = CreateNavItemTemplate ()
 			};
 			NavigationStack.SetBinding (ItemsView.ItemsSourceProperty, new Binding ("Items"));
 
@@ -60,7 +59,7 @@ namespace WelbeNia.Views
 				Margin = new Thickness (0, 0, 0, 0),
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				VerticalOptions = LayoutOptions.FillAndExpand,
-				ItemTemplate = new DataTemplate (LoadCarouselItemTemplate)
+				ItemTemplate = new DataTemplate (LoadDataTemplate)
 			};
 			Carousel.SetBinding (CarouselView.PeekAreaInsetsProperty, new Binding ("CarouselPeek"));
 			Carousel.SetBinding (ItemsView.ItemsSourceProperty, new Binding ("Items"));

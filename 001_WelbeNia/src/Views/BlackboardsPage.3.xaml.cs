@@ -11,19 +11,6 @@ namespace WelbeNia.Views
 {
 	public partial class BlackboardsPage : ContentPage
 	{
-		BlackboardsViewModel viewModel;
-
-		public BlackboardsPage()
-		{
-			InitializeComponent();
-
-            // Content gets its own context before the page's is set, so the explicitly set value
-            // stays in place and is not inherited from the page.
-            this.Content.BindingContext = new EventsViewModel();
-
-            this.BindingContext = viewModel = new BlackboardsViewModel();
-        }
-
         private DataTemplate CreateNavItemTemplate()
         {
             return new DataTemplate(() =>
@@ -140,46 +127,6 @@ namespace WelbeNia.Views
             // This fallback assumes Application.Current is set, as it is once the Forms app is
             // running.
             return Application.Current.Resources[key];
-        }
-
-        private void OnNavItemTapped(object sender, EventArgs e)
-        {
-            var view = sender as View;
-            // The width is read before the command runs, so any relayout the command causes does
-            // not change the sizes used below.
-            var size = view.Width;
-
-            if (view.BindingContext != null)
-            {
-                // The tapped item's BindingContext (the nav item) is passed as the command
-                // parameter. Taps on a tile with no context only resize tiles.
-                viewModel.NavItemTappedCommand.Execute(view.BindingContext);
-            }
-
-            var rootLayout = view.Parent as Layout<View>;
-
-            if (rootLayout != null)
-            {
-                foreach (var childView in rootLayout.Children)
-                {
-                    if (childView != view)
-                    {
-                        // Each other tile shrinks by a quarter of the tapped tile's width, not its
-                        // own. For example, if the tapped tile is 200 wide, every other tile gets
-                        // a WidthRequest of 150.
-                        childView.WidthRequest = size - (size * .25);
-                    }
-                }
-            }
-
-            // The tapped tile grows by a quarter of its width at tap time, so 200 becomes 250.
-            // Repeated taps keep compounding from whatever width it has then.
-            view.WidthRequest = size + (size * .25);
-        }
-
-        protected override void OnAppearing()
-        {
-            base.OnAppearing();
         }
 
         /// <summary>

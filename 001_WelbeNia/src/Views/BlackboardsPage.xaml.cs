@@ -138,6 +138,11 @@ namespace WelbeNia.Views
 
             var parameter = arguments.Parameter as BlackboardSelectionViewModel;
 
+            var view = sender as View;
+            // The width is read before the command runs, so any relayout the command causes does
+            // not change the sizes used below.
+            var size = view.Width;
+
             // A city change restarts paging at 0 and clears the old cards before the selected item
             // loads its own results.
             ViewModel.Blackboards.Page = 0;
@@ -151,6 +156,26 @@ namespace WelbeNia.Views
                 selectionItem.IsActive = false;
 
             parameter.IsActive = true;
+
+            var rootLayout = view.Parent as Layout<View>;
+
+            if (rootLayout != null)
+            {
+                foreach (var childView in rootLayout.Children)
+                {
+                    if (childView != view)
+                    {
+                        // Each other tile shrinks by a quarter of the tapped tile's width, not its
+                        // own. For example, if the tapped tile is 200 wide, every other tile gets
+                        // a WidthRequest of 150.
+                        childView.WidthRequest = size - (size * .25);
+                    }
+                }
+            }
+
+            // The tapped tile grows by a quarter of its width at tap time, so 200 becomes 250.
+            // Repeated taps keep compounding from whatever width it has then.
+            view.WidthRequest = size + (size * .25);
         }
 
         private async Task AnimateArrow(FontAwesomeIcon icon)

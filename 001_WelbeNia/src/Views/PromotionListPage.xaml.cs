@@ -40,9 +40,9 @@ namespace WelbeNia.Views
             SetToPromotion = true;
             PromotionId = promotionId;
         }
-        void PromotionCard_OnTapped(object sender, ItemTappedEventArgs e)
+        void PromotionCard_OnTapped(object sender, EventArgs e)
         {
-            var context = (PromotionDetailViewModel)e.Item;
+            var context = (PromotionDetailViewModel)((TappedEventArgs)e).Parameter;
             Navigation.PushAsync(new PromotionDetailPage(context));
         }
 

@@ -1,0 +1,8 @@
+namespace WelbeNia.Models
+{
+    public enum AcceptPromotionResultCode
+    {
+        Success = 0,
+        Failure = 1
+    }
+}

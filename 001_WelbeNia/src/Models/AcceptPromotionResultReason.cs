@@ -1,0 +1,10 @@
+namespace WelbeNia.Models
+{
+    public enum AcceptPromotionResultReason
+    {
+        Valid = 0,
+        Expired = 1,
+        NotFound = 2,
+        Invalid = 3
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelbeNia.Models
+{
+    public interface IModel
+    {
+        string Id { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelbeNia.Services
+{
+    public interface IDeviceRegistration
+    {
+        void RegisterForNotifications();
+        void ClearDeviceToken();
+    }
+}

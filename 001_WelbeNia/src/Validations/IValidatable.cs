@@ -1,0 +1,7 @@
+namespace WelbeNia.Validations
+{
+    public interface IValidatable
+    {
+        bool Validate();
+    }
+}
