@@ -7,6 +7,22 @@ namespace WelbeNia.Droid
 	/// </summary>
 	public partial class Resource
 	{
+		public partial class Drawable
+		{
+
+			// aapt resource value: 0x7f020000
+			public const int lc_notification_icon = 2130837504;
+
+			static Drawable()
+			{
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+
+			private Drawable()
+			{
+			}
+		}
+
 		public partial class Style
 		{
 			static Style()

@@ -72,7 +72,9 @@ namespace FCMClient
         public override void OnNewToken(string token)
         {
             Log.Debug(TAG, "FCM token: " + token);
+            WelbeNia.Helpers.Settings.DeviceToken = token;
             SendRegistrationToServer(token);
+            new DeviceRegistration().RegisterDeviceToken(token);
         }
 
         public void SendRegistrationToServer(string token)

@@ -1,0 +1,122 @@
+// Stand-in for the Forms Android platform services: what a renderer host gives Forms, without a device.
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    class HeadlessPlatformServices : IPlatformServices
+    {
+        public bool IsInvokeRequired => false;
+
+        public string RuntimePlatform => Device.Android;
+
+        public OSAppTheme RequestedTheme => OSAppTheme.Light;
+
+        public void BeginInvokeOnMainThread(Action action)
+        {
+            action();
+        }
+
+        public Ticker CreateTicker()
+        {
+            return new HeadlessTicker();
+        }
+
+        public Assembly[] GetAssemblies()
+        {
+            return AppDomain.CurrentDomain.GetAssemblies();
+        }
+
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
+        {
+            switch (size)
+            {
+                case NamedSize.Micro: return 10;
+                case NamedSize.Small: case NamedSize.Caption: return 12;
+                case NamedSize.Medium: case NamedSize.Subtitle: return 16;
+                case NamedSize.Large: case NamedSize.Header: return 22;
+                case NamedSize.Title: return 24;
+                default: return 14;
+            }
+        }
+
+        public Color GetNamedColor(string name)
+        {
+            return Color.Default;
+        }
+
+        /// <summary>
+        /// A view measures as a line of text for its text, else as a touch target.
+        /// </summary>
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
+        {
+            var text = (view as Label)?.Text ?? (view as Button)?.Text ?? (view as Entry)?.Text;
+            var width = Math.Max(48, (text?.Length ?? 0) * 8);
+            return new SizeRequest(new Size(double.IsInfinity(widthConstraint) ? width : Math.Min(width, widthConstraint), 40));
+        }
+
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<Timer, bool> timers = new System.Collections.Concurrent.ConcurrentDictionary<Timer, bool>();
+
+        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        {
+            Timer timer = null;
+            timer = new Timer(_ =>
+            {
+                if (!callback() && timers.TryRemove(timer, out var unused))
+                    timer.Dispose();
+            });
+            timers[timer] = true;
+            timer.Change(interval, interval);
+        }
+
+        public string GetHash(string input) => throw new NotSupportedException();
+
+        public string GetMD5Hash(string input) => throw new NotSupportedException();
+
+        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
+
+        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+
+        public void OpenUriAction(Uri uri) => throw new NotSupportedException();
+
+        public void QuitApplication() => throw new NotSupportedException();
+    }
+
+    class HeadlessTicker : Ticker
+    {
+        Timer timer;
+
+        protected override void EnableTimer()
+        {
+            timer = new Timer(_ =>
+            {
+                try
+                {
+                    SendSignals();
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine(e);
+                }
+            }, null, 0, 16);
+        }
+
+        protected override void DisableTimer()
+        {
+            timer?.Dispose();
+            timer = null;
+        }
+    }
+
+    class HeadlessSystemResources : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources()
+        {
+            return new ResourceDictionary();
+        }
+    }
+}

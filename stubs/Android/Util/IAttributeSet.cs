@@ -1,0 +1,9 @@
+// Stand-in for Mono.Android's Android.Util.IAttributeSet: the XML attributes a view is inflated with.
+using Android.Runtime;
+
+namespace Android.Util
+{
+    public interface IAttributeSet : IJavaObject
+    {
+    }
+}
