@@ -137,6 +137,21 @@ namespace WelbeNia.ViewModels
             }
         }
 
+        public string EmptyMessage
+        {
+            get
+            {
+                return "No Blackboards";
+            }
+        }
+        public string EmptyIcon
+        {
+            get
+            {
+                return "\uf279";
+            }
+        }
+
         /// <summary>
         /// Read only by LoadCityBlackboards, as the "City" request value.
         /// </summary>

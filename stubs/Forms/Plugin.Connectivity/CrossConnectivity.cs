@@ -1,4 +1,4 @@
-// Stand-in for Plugin.Connectivity: connected while any network interface (loopback included) is up.
+// Stand-in for Plugin.Connectivity: connected while any network interface (loopback included) is up; a test may put another connectivity in its place.
 using System.Linq;
 using System.Net.NetworkInformation;
 
@@ -11,7 +11,7 @@ namespace Plugin.Connectivity
 
     public static class CrossConnectivity
     {
-        public static IConnectivity Current { get; } = new NetworkConnectivity();
+        public static IConnectivity Current { get; set; } = new NetworkConnectivity();
     }
 
     class NetworkConnectivity : IConnectivity
