@@ -40,6 +40,18 @@ static class Program
             Console.WriteLine($"[notification on {notification.ChannelId}] {notification.Extras.GetString(Notification.ExtraTitle)}: {notification.Extras.GetString(Notification.ExtraText)}");
             notification.ContentIntent.Send();
         }
+        else if (args.Length == 3 && args[0] == "signin")
+        {
+            // The person at the screen types into the login page and taps its button.
+            Android.App.Application.Context.StartActivity(launcher);
+            HeadlessMainThread.Current.Send(_ =>
+            {
+                var entries = Descendants(HeadlessScreen.CurrentPage).OfType<Entry>().ToList();
+                entries.Single(e => e.Placeholder == "Email").Text = args[1];
+                entries.Single(e => e.Placeholder == "Password").Text = args[2];
+                ((IButtonController)Descendants(HeadlessScreen.CurrentPage).OfType<Button>().First()).SendClicked();
+            }, null);
+        }
         else if (args.Length <= 1)
         {
             if (args.Length == 1)
@@ -52,7 +64,7 @@ static class Program
         }
         else
         {
-            Console.Error.WriteLine("usage: AndroidLauncher [PromotionId] | push <PromotionId> <title> <body>");
+            Console.Error.WriteLine("usage: AndroidLauncher [PromotionId] | push <PromotionId> <title> <body> | signin <email> <password>");
             return 2;
         }
 
@@ -60,5 +72,15 @@ static class Program
         Thread.Sleep(2000);
         Console.WriteLine(HeadlessScreen.Describe());
         return 0;
+    }
+
+    static IEnumerable<Element> Descendants(Element element)
+    {
+        foreach (var child in ((IElementController)element).LogicalChildren)
+        {
+            yield return child;
+            foreach (var inner in Descendants(child))
+                yield return inner;
+        }
     }
 }

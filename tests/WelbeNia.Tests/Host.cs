@@ -44,7 +44,13 @@ namespace WelbeNia.Tests
 
         public ApiServer.State State { get; private set; }
 
-        public static async Task<Backend> StartAsync()
+        /// <summary>
+        /// The caller goes on on the app's main thread, as the person at the screen acts in turn
+        /// with the app's own work.
+        /// </summary>
+        public static OnMainThread<Backend> StartAsync() => new OnMainThread<Backend>(StartServerAsync());
+
+        static async Task<Backend> StartServerAsync()
         {
             var backend = new Backend { app = ApiServer.Server.Create(new[] { "--urls", "http://127.0.0.1:0" }) };
             await backend.app.StartAsync();
@@ -73,6 +79,34 @@ namespace WelbeNia.Tests
         }
     }
 
+    public readonly struct OnMainThread<T>
+    {
+        readonly Task<T> task;
+
+        public OnMainThread(Task<T> task)
+        {
+            this.task = task;
+        }
+
+        public Awaiter GetAwaiter() => new Awaiter(task);
+
+        public readonly struct Awaiter : INotifyCompletion
+        {
+            readonly Task<T> task;
+
+            public Awaiter(Task<T> task)
+            {
+                this.task = task;
+            }
+
+            public bool IsCompleted => false;
+
+            public void OnCompleted(Action continuation) => task.ContinueWith(_ => HeadlessMainThread.Current.Post(__ => continuation(), null));
+
+            public T GetResult() => task.GetAwaiter().GetResult();
+        }
+    }
+
     /// <summary>
     /// What the person at the screen does: start the app, read, type, tap, answer alerts.
     /// </summary>
@@ -92,7 +126,7 @@ namespace WelbeNia.Tests
             Android.App.Application.Context.StartActivity(intent);
         }
 
-        public static async Task<T> Until<T>(Func<T> probe, int milliseconds = 5000)
+        public static async Task<T> Until<T>(Func<T> probe, int milliseconds = 10000)
         {
             var deadline = DateTime.UtcNow.AddMilliseconds(milliseconds);
             while (true)

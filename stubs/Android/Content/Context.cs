@@ -27,12 +27,16 @@ namespace Android.Content
         public virtual Resources Resources { get; }
 
         /// <summary>
-        /// Starts the intent's activity as the host does: a new instance gets the intent, then OnCreate.
+        /// Starts the intent's activity as the host does: on the main thread, a new instance gets the
+        /// intent, then OnCreate.
         /// </summary>
         public virtual void StartActivity(Intent intent)
         {
-            var activity = (Android.App.Activity)Activator.CreateInstance(intent.Component);
-            activity.PerformCreate(intent);
+            Xamarin.Forms.Platform.Android.HeadlessMainThread.Current.Send(_ =>
+            {
+                var activity = (Android.App.Activity)Activator.CreateInstance(intent.Component);
+                activity.PerformCreate(intent);
+            }, null);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Xamarin.Forms.Platform.Android
 {
     class HeadlessPlatformServices : IPlatformServices
     {
-        public bool IsInvokeRequired => false;
+        public bool IsInvokeRequired => !HeadlessMainThread.Current.IsCurrent;
 
         public string RuntimePlatform => Device.Android;
 
@@ -18,7 +18,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public void BeginInvokeOnMainThread(Action action)
         {
-            action();
+            HeadlessMainThread.Current.Post(_ => action(), null);
         }
 
         public Ticker CreateTicker()
@@ -64,11 +64,11 @@ namespace Xamarin.Forms.Platform.Android
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ =>
+            timer = new Timer(_ => HeadlessMainThread.Current.Post(__ =>
             {
                 if (!callback() && timers.TryRemove(timer, out var unused))
                     timer.Dispose();
-            });
+            }, null));
             timers[timer] = true;
             timer.Change(interval, interval);
         }
@@ -89,19 +89,21 @@ namespace Xamarin.Forms.Platform.Android
     class HeadlessTicker : Ticker
     {
         Timer timer;
+        int pending;
 
+        /// <summary>
+        /// Frames are signalled on the main thread; a frame is skipped while the last one waits.
+        /// </summary>
         protected override void EnableTimer()
         {
             timer = new Timer(_ =>
             {
-                try
-                {
-                    SendSignals();
-                }
-                catch (Exception e)
-                {
-                    Console.Error.WriteLine(e);
-                }
+                if (Interlocked.Exchange(ref pending, 1) == 0)
+                    HeadlessMainThread.Current.Post(__ =>
+                    {
+                        pending = 0;
+                        SendSignals();
+                    }, null);
             }, null, 0, 16);
         }
 

@@ -57,6 +57,13 @@ namespace Xamarin.Forms.Platform.Android
         /// </summary>
         public static string Describe()
         {
+            string text = null;
+            HeadlessMainThread.Current.Send(_ => text = DescribeCurrentPage(), null);
+            return text;
+        }
+
+        static string DescribeCurrentPage()
+        {
             var page = CurrentPage;
             if (page == null)
                 return "(nothing on screen)";
