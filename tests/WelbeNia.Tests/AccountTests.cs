@@ -52,7 +52,7 @@ namespace WelbeNia.Tests
 
             await backend.DisposeAsync();
             Screen.Press(login, "Sign In");
-            Assert.Equal("No connectivity...", await Screen.Until(() => UserDialogs.LastToast));
+            Assert.True(await Screen.Until(() => UserDialogs.LastToast == "No connectivity..."));
             Assert.False(Settings.IsAuthenticated());
             Assert.Same(login, Screen.Current);
         }
