@@ -30,9 +30,9 @@ namespace WelbeNia.Views
 
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += OnTapped;
-            // An empty Binding binds to the BindingContext itself, so OnTapped receives the
+            // A "." Binding binds to the BindingContext itself, so OnTapped receives the
             // promotion item as CommandParameter.
-            tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding());
+            tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
             root.GestureRecognizers.Add(tapGestureRecognizer);
 
             // Root rows: a 50-unit header for the name and markers, a star row for the promotion
@@ -50,8 +50,8 @@ namespace WelbeNia.Views
             var favoriteTapGestureRecognizer = new TapGestureRecognizer();
             favoriteTapGestureRecognizer.Tapped += OnFavoriteTapped;
             // OnFavoriteTapped also receives the whole item, not only IsFavorite, through the
-            // empty Binding.
-            favoriteTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding());
+            // "." Binding.
+            favoriteTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
             favoriteBorder.GestureRecognizers.Add(favoriteTapGestureRecognizer);
 
             var stackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = 0, Margin = 0 };
@@ -233,7 +233,7 @@ namespace WelbeNia.Views
             var detailsTapGestureRecognizer = new TapGestureRecognizer();
             detailsTapGestureRecognizer.Tapped += OnTapped;
             detailsTapGestureRecognizer.NumberOfTapsRequired = 1;
-            detailsTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding());
+            detailsTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
             detailsGrid.GestureRecognizers.Add(detailsTapGestureRecognizer);
 
             detailsGrid.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*") });
