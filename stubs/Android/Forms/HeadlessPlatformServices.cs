@@ -79,7 +79,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new HeadlessIsolatedStorage(System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForApplication());
 
         public void OpenUriAction(Uri uri) => throw new NotSupportedException();
 
@@ -112,6 +112,36 @@ namespace Xamarin.Forms.Platform.Android
             timer?.Dispose();
             timer = null;
         }
+    }
+
+    /// <summary>
+    /// The app's isolated store, as Android's platform services give it: UriImageSource, which an
+    /// image bound to a URL creates, opens its cache there.
+    /// </summary>
+    class HeadlessIsolatedStorage : IIsolatedStorageFile
+    {
+        readonly System.IO.IsolatedStorage.IsolatedStorageFile store;
+
+        public HeadlessIsolatedStorage(System.IO.IsolatedStorage.IsolatedStorageFile store)
+        {
+            this.store = store;
+        }
+
+        public Task CreateDirectoryAsync(string path)
+        {
+            store.CreateDirectory(path);
+            return Task.CompletedTask;
+        }
+
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(store.DirectoryExists(path));
+
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(store.FileExists(path));
+
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(store.GetLastWriteTime(path));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(store.OpenFile(path, mode, access));
+
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(store.OpenFile(path, mode, access, share));
     }
 
     class HeadlessSystemResources : ISystemResourcesProvider
