@@ -17,6 +17,7 @@ namespace Xamarin.Forms
             IsInitialized = true;
 
             Device.PlatformServices = new HeadlessPlatformServices();
+            Device.Info = new HeadlessDeviceInfo();
             DependencyService.Register<ISystemResourcesProvider, HeadlessSystemResources>();
         }
     }

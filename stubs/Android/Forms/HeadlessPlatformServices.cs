@@ -115,6 +115,18 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     /// <summary>
+    /// The screen's size, which item views measure against.
+    /// </summary>
+    class HeadlessDeviceInfo : DeviceInfo
+    {
+        public override Size PixelScreenSize => new Size(HeadlessScreen.Width, HeadlessScreen.Height);
+
+        public override Size ScaledScreenSize => PixelScreenSize;
+
+        public override double ScalingFactor => 1;
+    }
+
+    /// <summary>
     /// The app's isolated store, as Android's platform services give it: UriImageSource, which an
     /// image bound to a URL creates, opens its cache there.
     /// </summary>

@@ -127,15 +127,14 @@ namespace Xamarin.Forms.Platform.Android
             mainPage = shown.MainPage;
             if (mainPage == null)
                 return;
-            Enable(mainPage);
-            foreach (var element in mainPage.Descendants())
-                Enable(element);
+            EnableAll(mainPage);
             Arrange(mainPage);
             mainPage.SendAppearing();
         }
 
         static void OnModalPushed(object sender, ModalPushedEventArgs e)
         {
+            EnableAll(e.Modal);
             Arrange(e.Modal);
             e.Modal.SendAppearing();
         }
@@ -150,6 +149,13 @@ namespace Xamarin.Forms.Platform.Android
         static void OnDescendantAdded(object sender, ElementEventArgs e)
         {
             Enable(e.Element);
+        }
+
+        static void EnableAll(Page page)
+        {
+            Enable(page);
+            foreach (var element in page.Descendants())
+                Enable(element);
         }
 
         static void Enable(Element element)
