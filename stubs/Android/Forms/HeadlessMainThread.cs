@@ -14,7 +14,7 @@ namespace Xamarin.Forms.Platform.Android
     /// </summary>
     public sealed class HeadlessMainThread : SynchronizationContext
     {
-        public static HeadlessMainThread Current { get; } = new HeadlessMainThread();
+        public static new HeadlessMainThread Current { get; } = new HeadlessMainThread();
 
         readonly BlockingCollection<(SendOrPostCallback callback, object state)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
         readonly Thread thread;
