@@ -226,22 +226,22 @@ namespace Xamarin.Forms.Platform.Android
         {
             INotifyCollectionChanged observed = null;
             NotifyCollectionChangedEventHandler onChanged = (s, e) => Rebuild(items);
-            items.PropertyChanged += (s, e) =>
+            void Observe()
             {
-                if (e.PropertyName != nameof(ItemsView.ItemsSource) && e.PropertyName != nameof(ItemsView.ItemTemplate))
-                    return;
                 if (observed != null)
                     observed.CollectionChanged -= onChanged;
                 observed = items.ItemsSource as INotifyCollectionChanged;
                 if (observed != null)
                     observed.CollectionChanged += onChanged;
                 Rebuild(items);
+            }
+            items.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(ItemsView.ItemsSource) || e.PropertyName == nameof(ItemsView.ItemTemplate))
+                    Observe();
             };
             items.SizeChanged += (s, e) => ArrangeItems(items);
-            observed = items.ItemsSource as INotifyCollectionChanged;
-            if (observed != null)
-                observed.CollectionChanged += onChanged;
-            Rebuild(items);
+            Observe();
         }
 
         static void Rebuild(ItemsView items)

@@ -1,4 +1,4 @@
-// Stand-in for Plugin.Settings: the app's settings store, kept in a file in the user's local application-data folder.
+// Stand-in for Plugin.Settings: the app's settings store, read once from a file in the user's local application-data folder and written through to it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,30 +16,31 @@ namespace Plugin.Settings
     class FileSettings : ISettings
     {
         static readonly object gate = new object();
+        static Dictionary<string, string> values;
 
         static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "WelbeNia", "settings.json");
 
         public string GetValueOrDefault(string key, string defaultValue)
         {
-            return Read().TryGetValue(key, out var value) ? value : defaultValue;
+            return TryGet(key, out var value) ? value : defaultValue;
         }
 
         public DateTime GetValueOrDefault(string key, DateTime defaultValue)
         {
-            return Read().TryGetValue(key, out var value) ? DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : defaultValue;
+            return TryGet(key, out var value) ? DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : defaultValue;
         }
 
         public bool AddOrUpdateValue(string key, string value)
         {
             lock (gate)
             {
-                var values = Read();
+                var stored = Values();
                 if (value == null)
-                    values.Remove(key);
+                    stored.Remove(key);
                 else
-                    values[key] = value;
+                    stored[key] = value;
                 Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
+                File.WriteAllText(FilePath, JsonSerializer.Serialize(stored));
             }
             return true;
         }
@@ -49,14 +50,17 @@ namespace Plugin.Settings
             return AddOrUpdateValue(key, value.ToString("o", CultureInfo.InvariantCulture));
         }
 
-        static Dictionary<string, string> Read()
+        static bool TryGet(string key, out string value)
         {
             lock (gate)
-            {
-                return File.Exists(FilePath)
-                    ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))
-                    : new Dictionary<string, string>();
-            }
+                return Values().TryGetValue(key, out value);
+        }
+
+        static Dictionary<string, string> Values()
+        {
+            return values ??= File.Exists(FilePath)
+                ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))
+                : new Dictionary<string, string>();
         }
     }
 }
