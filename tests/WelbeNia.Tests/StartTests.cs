@@ -44,13 +44,14 @@ namespace WelbeNia.Tests
         }
 
         [Fact]
-        public async Task A_push_with_an_invitation_posts_a_notification_whose_tap_shows_that_invitation()
+        public async Task A_push_with_an_invitation_posts_a_notification_whose_tap_shows_that_invitation_not_an_earlier_one()
         {
             await using var backend = await Backend.StartAsync();
             await backend.SignInAsync();
             Screen.Launch();
             var service = new WelbeNiaFirebaseMessagingService();
 
+            service.OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { { "PromotionId", "102" } }, new RemoteMessage.Notification("Earlier invitation", "Pitmaster's table")));
             service.OnMessageReceived(new RemoteMessage(new Dictionary<string, string> { { "PromotionId", "101" } }, new RemoteMessage.Notification("New invitation", "Two-for-one brunch")));
 
             var posted = Assert.Single(NotificationManager.FromContext(service).GetActiveNotifications());

@@ -49,8 +49,10 @@ namespace FCMClient
             bundle.PutString("PromotionId", promotionId);
             intent.PutExtras(bundle);
 
+            // UpdateCurrent puts this promotion's extras into a pending intent still unused from an
+            // earlier notification, which Android hands back for the same request code.
             var pendingIntent = PendingIntent.GetActivity(
-                this, 0, intent, PendingIntentFlags.OneShot);
+                this, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 
             // On Android 8 and later the LcPushNotification channel must already exist.
             var notificationBuilder = new Notification.Builder(this, "LcPushNotification")
