@@ -73,6 +73,23 @@ namespace WelbeNia.Tests
         }
 
         [Fact]
+        public async Task Logging_out_without_an_answer_keeps_the_device_token_whose_registration_stays()
+        {
+            var backend = await Backend.StartAsync();
+            await backend.SignInAsync();
+            Screen.Launch();
+            new WelbeNiaFirebaseMessagingService().OnNewToken("device-9");
+            await Screen.Until(() => backend.State.DeviceRegistrations.Any(d => d.DeviceToken == "device-9"));
+            var settings = await OpenSettingsAsync();
+            await backend.DisposeAsync();
+
+            Screen.Press(settings, "Log out");
+
+            await Screen.PageAsync<LoginPage>();
+            Assert.False(await Screen.Until(() => Settings.DeviceToken == null, 1000));
+        }
+
+        [Fact]
         public async Task The_members_businesses_load_and_one_opens_on_the_map()
         {
             await using var backend = await Backend.StartAsync();

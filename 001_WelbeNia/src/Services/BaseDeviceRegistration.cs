@@ -29,10 +29,11 @@ namespace WelbeNia.Services
                 if (!string.IsNullOrEmpty(deviceToken))
                 {
                     Adapter adapter = new Adapter("mobile");
-                    await adapter.Delete($"devicetoken/{deviceToken}");
-                    // This is reached only if the awaited Delete did not throw. Adapter.Delete
-                    // returns null on failure instead of throwing.
-                    Settings.DeviceToken = null;
+                    var response = await adapter.Delete($"devicetoken/{deviceToken}");
+                    // Adapter.Delete returns null on failure instead of throwing, so the token is
+                    // kept unless the server removed its registrations.
+                    if (response != null && response.IsSuccessStatusCode)
+                        Settings.DeviceToken = null;
                 }
             }
             catch
