@@ -71,7 +71,23 @@ namespace WelbeNia.Tests
         }
 
         [Fact]
-        public async Task The_sign_up_code_entry_goes_on_to_the_member_form_only_with_a_valid_code()
+        public async Task A_code_the_server_cannot_check_or_register_stays_on_the_entry_and_says_so()
+        {
+            var backend = await Backend.StartAsync();
+            var entry = await EnterCodeTabAsync(backend);
+            Helpers.Settings.AuthToken = "revoked";
+
+            Submit(entry, "WELCOME10", "Submit");
+            Assert.NotNull(await Screen.Until(() => Screen.Texts(entry).Contains("This code could not be registered, please try again") ? entry : null));
+
+            await backend.DisposeAsync();
+            Submit(entry, "WELCOME10", "Submit");
+            Assert.NotNull(await Screen.Until(() => Screen.Texts(entry).Contains("This code could not be checked, please try again") ? entry : null));
+            Assert.Same(entry, Screen.Current);
+        }
+
+        [Fact]
+        public async Task The_sign_up_code_entry_goes_on_to_the_member_form_only_with_a_valid_code_it_could_check()
         {
             await using var backend = await Backend.StartAsync();
             Screen.Launch();
@@ -84,6 +100,11 @@ namespace WelbeNia.Tests
 
             Submit(entry, "WELCOME10", "Continue");
             await Screen.PageAsync<RegistrationUserInfoPage>();
+
+            await Application.Current.MainPage.Navigation.PopAsync();
+            await backend.DisposeAsync();
+            Submit(entry, "WELCOME10", "Continue");
+            Assert.NotNull(await Screen.Until(() => Screen.Texts(entry).Contains("This code could not be checked, please try again") ? entry : null));
         }
     }
 }

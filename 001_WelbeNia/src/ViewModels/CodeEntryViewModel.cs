@@ -65,9 +65,10 @@ namespace WelbeNia.ViewModels
                         if (validation == true)
                         {
                             // For now we want to disble the back nav
-                            NavigationPage.SetHasNavigationBar(this, false);
+                            var page = new RegistrationUserInfoPage();
+                            NavigationPage.SetHasNavigationBar(page, false);
 
-                            await Application.Current.MainPage.Navigation.PushAsync(new RegistrationUserInfoPage());
+                            await Application.Current.MainPage.Navigation.PushAsync(page);
                         }
                     }
 
@@ -84,9 +85,10 @@ namespace WelbeNia.ViewModels
                             if (confirmation != null)
                             {
                                 // For now we want to disble the back nav
-                                NavigationPage.SetHasNavigationBar(this, false);
+                                var page = new CodeEntryConfirmationPage(confirmation);
+                                NavigationPage.SetHasNavigationBar(page, false);
 
-                                await Navigation.PushAsync(new CodeEntryConfirmationPage(confirmation));
+                                await Navigation.PushAsync(page);
                             }
                             
 
@@ -118,8 +120,7 @@ namespace WelbeNia.ViewModels
                 
 
 
-                // Any network or parse failure here propagates out of the command; the finally
-                // block still hides the loading dialog.
+                // A network or parse failure is caught below and shown on the field.
                 var confirmation = await CheckCode(customerCode.Value);
 
                 // Only the Redeemed response gets its own message here; expired and every other
@@ -137,6 +138,10 @@ namespace WelbeNia.ViewModels
 
 
 
+            }
+            catch (Exception)
+            {
+                customerCode.Errors = new List<string>() { "This code could not be checked, please try again" };
             }
             finally
             {
@@ -190,10 +195,17 @@ namespace WelbeNia.ViewModels
                     // Registration runs only after the check succeeds, so a refused code is never
                     // registered.
                     confirmation = await RegisterCode(customerCode.Value);
+
+                    if (confirmation == null)
+                        customerCode.Errors = new List<string>() { "This code could not be registered, please try again" };
                 }
 
 
 
+            }
+            catch (Exception)
+            {
+                customerCode.Errors = new List<string>() { "This code could not be checked, please try again" };
             }
             finally
             {
@@ -253,17 +265,20 @@ namespace WelbeNia.ViewModels
                 }
             } catch (WebException e)
             {
-                // An HTTP error status is only logged; rawResponse stays empty, so the method
-                // returns null to the caller.
+                // An HTTP error status is logged; rawResponse stays empty, so the method returns
+                // null to the caller. Without any answer there is no response to log.
                 using (WebResponse response = e.Response)
                 {
-                    HttpWebResponse statusCode = (HttpWebResponse)response;
-                    Console.WriteLine("Error code: {0}", statusCode.StatusCode);
-                    using (Stream data = response.GetResponseStream())
-                    using (var reader = new StreamReader(data))
+                    if (response != null)
                     {
-                        string text = reader.ReadToEnd();
-                        Console.WriteLine(text);
+                        HttpWebResponse statusCode = (HttpWebResponse)response;
+                        Console.WriteLine("Error code: {0}", statusCode.StatusCode);
+                        using (Stream data = response.GetResponseStream())
+                        using (var reader = new StreamReader(data))
+                        {
+                            string text = reader.ReadToEnd();
+                            Console.WriteLine(text);
+                        }
                     }
                 }
             }
