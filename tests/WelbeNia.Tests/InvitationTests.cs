@@ -111,6 +111,29 @@ namespace WelbeNia.Tests
             Screen.Tap(card);
             Assert.True(await Screen.Until(() => Settled(card, true)));
             Assert.False(invitation.DidViewCast);
+            var other = Card("102");
+            Screen.Tap(other);
+            Assert.True(await Screen.Until(() => Settled(other, true)));
+        }
+
+        [Fact]
+        public async Task Todays_deadline_is_shown_on_the_local_day()
+        {
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Pacific/Kiritimati");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                // Just after local midnight, fourteen hours ahead of UTC: still yesterday in UTC.
+                await using var backend = await StartAsync(b => OnServer(b, "101").EarliestEndDate = DateTime.Today.AddSeconds(1).ToUniversalTime());
+
+                Assert.StartsWith("Deadline: ", Screen.All<Label>(Card("101")).Single(l => l.Text == ((PromotionDetailViewModel)l.BindingContext).DeadlineDescription).Text);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]
@@ -188,6 +211,20 @@ namespace WelbeNia.Tests
             Press(page, "Back");
             Assert.True(await Screen.Until(() => Shows("You have arrived") && !Shows("Green van")));
             Assert.Same(page, Screen.Current);
+        }
+
+        [Fact]
+        public async Task Arrive_without_an_answer_stays_on_the_detail_and_is_no_longer_busy()
+        {
+            var backend = await StartAsync();
+            var detail = await OpenAsync("102");
+            await backend.DisposeAsync();
+
+            Press(detail, "Arrive");
+
+            Assert.True(detail.ViewModel.IsBusy);
+            Assert.True(await Screen.Until(() => !detail.ViewModel.IsBusy));
+            Assert.Same(detail, Screen.Current);
         }
 
         [Fact]

@@ -81,8 +81,8 @@ namespace WelbeNia.ViewModels
             ArriveCommand = new Command(() => Arrive());
             PatronViewedCastCommand = new Command(async () => await ViewedPromotion());
 
-            // Computed once at construction, so the colour does not move between bands while the
-            // page stays open.
+            // Computed at construction and again on acceptance; the colour does not move between
+            // bands while the page stays open.
             TimeDescriptionColor = GetTimeDescriptionColor();
 
             ButtonText = this.promotion.Active ? "Active" : "History";
@@ -155,9 +155,7 @@ namespace WelbeNia.ViewModels
                 }
                 else
                 {
-                    // The branch tests EarliestEndDate but the text shows CastExpiration, so the
-                    // "Expires"/"Expired" choice can disagree with the time shown.
-                    if (Promotion.EarliestEndDate.ToLocalTime() > DateTime.Now)
+                    if (Promotion.CastExpiration.ToLocalTime() > DateTime.Now)
                     {
                         description = "Expires " + Promotion.CastExpiration.ToLocalTime().Humanize(false);
                     }
@@ -207,14 +205,13 @@ namespace WelbeNia.ViewModels
             {
                 string description = string.Empty;
 
-                // Only shown for active invitations whose EarliestEndDate falls on today's date;
-                // otherwise the label gets an empty string.
-                if (Promotion.Active && Promotion.EarliestEndDate.Date.Equals(DateTime.Today))
+                // Only shown for active invitations whose EarliestEndDate falls on today's local
+                // date; otherwise the label gets an empty string.
+                if (Promotion.Active && Promotion.EarliestEndDate.ToLocalTime().Date.Equals(DateTime.Today))
                 {
-                    // Unlike the other descriptions, EarliestEndDate is used here without
-                    // ToLocalTime.
+                    // Humanize is told the date is UTC, so it compares it with the UTC clock.
                     string endHumanized = Promotion.EarliestEndDate.Humanize(true, null, null);
-                    string dateHumanized = (Promotion.EarliestEndDate.Subtract(DateTime.Now)).Humanize();
+                    string dateHumanized = (Promotion.EarliestEndDate.ToLocalTime().Subtract(DateTime.Now)).Humanize();
                     description = "Deadline: " + endHumanized + " - " + dateHumanized;
                 }
 
@@ -242,6 +239,7 @@ namespace WelbeNia.ViewModels
                 if (response.ResponseObject?.Result == AcceptPromotionResultCode.Success)
                 {
                     Promotion.IsAccepted = true;
+                    TimeDescriptionColor = GetTimeDescriptionColor();
                     // The arrivable state is refreshed straight after IsAccepted changes because
                     // it depends on acceptance.
                     Promotion.UpdateIsArrivable();
@@ -342,8 +340,8 @@ namespace WelbeNia.ViewModels
         }
 
         /// <summary>
-        /// async void: exceptions cannot be awaited by the caller. IsBusy is cleared only on a
-        /// successful response, so a failed fetch leaves it true.
+        /// async void: exceptions cannot be awaited by the caller. IsBusy is cleared once the
+        /// fetch answers, whatever its status.
         /// </summary>
         public async void Arrive()
         {
@@ -354,6 +352,7 @@ namespace WelbeNia.ViewModels
             var adapter = new Adapter("mobile");
 
             var response = await adapter.Get<ArrivedViewModel>("arriveddata/" + Promotion.Id);
+            IsBusy = false;
 
             if (response.IsSuccessStatusCode)
             {
@@ -374,7 +373,6 @@ namespace WelbeNia.ViewModels
                 }
 
                 var p = new ArrivedPage(vm);
-                IsBusy = false;
                 await Navigation.PushModalAsync(p);
             }
         }

@@ -48,7 +48,7 @@ namespace WelbeNia.Views
 
         void Arrive_OnTapped(object sender, System.EventArgs e)
         {
-            ArrivedViewModel context = new ArrivedViewModel(this.PromotionId);
+            ArrivedViewModel context = new ArrivedViewModel(((PromotionDetailViewModel)Carousel.CurrentItem).Promotion.Id);
             ArrivedPage page = new ArrivedPage(context);
             Navigation.PushModalAsync(page);
         }
@@ -124,8 +124,8 @@ namespace WelbeNia.Views
         }
         /// <summary>
         /// Expands or collapses a tapped promotion card. isAnimating drops taps that arrive while
-        /// an animation runs, and isExpanded is one flag shared by the whole page, not one per
-        /// card.
+        /// an animation runs, and isExpanded, one flag shared by the whole page, is read from the
+        /// tapped card, whose details show only while it is expanded.
         /// </summary>
         public async void OnTapped(object sender, EventArgs e)
         {
@@ -140,7 +140,7 @@ namespace WelbeNia.Views
             }
             var args = e as TappedEventArgs;
             // A parameter of another type ends the handler. A null parameter passes this check,
-            // and the expand branch then calls the command on it.
+            // and the expand branch then marks nothing viewed.
             if (args.Parameter != null & !(args.Parameter is PromotionDetailViewModel))
             {
                 return;
@@ -173,6 +173,8 @@ namespace WelbeNia.Views
                 return;
             }
             isAnimating = true;
+            if (details != null)
+                isExpanded = details.IsVisible;
             // Collapsing fades the details out before shrinking the row, and expanding grows the
             // row before fading them in. The ordering keeps the details hidden while the height
             // changes.
@@ -187,6 +189,8 @@ namespace WelbeNia.Views
 
                 await AnimateObject(collapsibleGrid, tapLabelGrid);
 
+                await Task.Delay(150);
+
                 if (timeline != null)
                 {
                     timeline.IsVisible = true;
@@ -194,7 +198,7 @@ namespace WelbeNia.Views
             }
             else
             {
-                (args.Parameter as PromotionDetailViewModel).PatronViewedCastCommand.Execute(null);
+                (args.Parameter as PromotionDetailViewModel)?.PatronViewedCastCommand.Execute(null);
                 // Only the expand branch marks the promotion as viewed, through
                 // PatronViewedCastCommand.
                 if (timeline != null)
@@ -346,17 +350,20 @@ namespace WelbeNia.Views
             }
         }
 
+        void OnSizeChanged(object sender, EventArgs e)
+        {
+            CalculateScreenDim();
+        }
+
         /// <summary>
-        /// Each appearance adds another SizeChanged handler and reloads the Active list from page
-        /// 0, so it also resets a History view.
+        /// Each appearance keeps one SizeChanged handler and reloads the Active list from page 0,
+        /// so it also resets a History view.
         /// </summary>
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            SizeChanged += (sender, e) =>
-            {
-                CalculateScreenDim();
-            };
+            SizeChanged -= OnSizeChanged;
+            SizeChanged += OnSizeChanged;
             ViewModel.Clear = true;
             ViewModel.Active = true;
             ViewModel.Page = 0;
