@@ -57,6 +57,52 @@ namespace WelbeNia.Tests
         }
 
         [Fact]
+        public async Task Refreshing_the_chips_without_an_answer_keeps_the_cities()
+        {
+            var backend = await Backend.StartAsync();
+            await backend.SignInAsync();
+            var page = Open();
+            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+            await backend.DisposeAsync();
+            var strip = Screen.All<RefreshView>(page).First();
+
+            strip.IsRefreshing = true;
+
+            Assert.True(await Screen.Until(() => !strip.IsRefreshing && ChipTexts(page) == "My Spots*,My Favorites,Austin,San Antonio"));
+        }
+
+        [Fact]
+        public async Task A_chip_tapped_twice_before_its_list_arrives_shows_the_list_once()
+        {
+            await using var backend = await Backend.StartAsync();
+            await backend.SignInAsync();
+            var page = Open();
+            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+
+            Screen.Tap(Chips(page)[0]);
+            Screen.Tap(Chips(page)[0]);
+
+            Assert.False(await Screen.Until(() => Names(page).Length > MySpots.Length, 1000));
+            Assert.True(await Screen.Until(() => Shows(page, MySpots)));
+        }
+
+        [Fact]
+        public async Task An_entry_of_the_selections_list_loads_into_the_pages_boards()
+        {
+            await using var backend = await Backend.StartAsync();
+            await backend.SignInAsync();
+            var page = Open();
+            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+            var selections = page.ViewModel.Selections;
+
+            selections.PopulateSelectionsCommand.Execute(null);
+            await Screen.Until(() => !selections.IsBusy && selections.Items.Count == 4);
+            selections.Items[1].LoadItemsCommand.Execute(null);
+
+            Assert.True(await Screen.Until(() => Shows(page, "Lone Star Grill,Alamo Brew House")));
+        }
+
+        [Fact]
         public async Task A_city_chip_becomes_the_only_active_one_widens_and_pages_its_list()
         {
             await using var backend = await Backend.StartAsync();
@@ -88,6 +134,9 @@ namespace WelbeNia.Tests
 
             Screen.Tap((View)card.Content);
             Assert.True(await Screen.Until(() => details.IsVisible && details.Opacity == 1 && !page.isAnimating));
+            var other = Cards(page)[1];
+            Screen.Tap((View)other.Content);
+            Assert.True(await Screen.Until(() => other.FindByName<Frame>("PromotionDetails").IsVisible && !page.isAnimating));
             Screen.Tap((View)card.Content);
 
             Assert.True(await Screen.Until(() => !details.IsVisible && card.FindByName<Label>("TapLabel").Opacity == 1 && !page.isAnimating));
@@ -168,15 +217,16 @@ namespace WelbeNia.Tests
         {
             await using var backend = await Backend.StartAsync();
             Screen.Launch();
-            var blackboard = new BlackboardDetails { Id = "1", BlackboardHeader = "Live jazz on Friday", BlackboardBody = "Half-price pastries after 4 pm all week.", IsFavorite = true };
+            var blackboard = new BlackboardDetails { Id = "1", BlackboardHeader = "Live jazz on Friday", BlackboardBody = "Half-price pastries after 4 pm all week.", IsFavorite = true, Codes = 3 };
             var navigation = Xamarin.Forms.Application.Current.MainPage.Navigation;
 
             await navigation.PushModalAsync(new BlackboardModal(blackboard));
             Assert.Contains("Live jazz on Friday\nHalf-price pastries after 4 pm all week.", Screen.Texts(Assert.IsType<BlackboardModal>(Screen.Current)));
             await navigation.PopModalAsync();
-            await navigation.PushModalAsync(new ContentPage { Content = new Carousel_SpotCard("My Spots", new ObservableCollection<BlackboardDetails> { blackboard }, true, false) });
+            await navigation.PushModalAsync(new ContentPage { BindingContext = blackboard, Content = new Carousel_SpotCard("My Spots", new ObservableCollection<BlackboardDetails> { blackboard }, true, false) });
 
             Assert.Contains("Live jazz on Friday\nHalf-price pastries after 4 pm all week.", Screen.Texts(Screen.Current));
+            Assert.Contains("My Spots\n3\nCodes", Screen.Texts(Screen.Current));
         }
     }
 }

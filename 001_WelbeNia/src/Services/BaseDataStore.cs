@@ -91,9 +91,9 @@ namespace WelbeNia.Services
                 string url = FormatUrl(GetPath(queryParams), null, null, queryParams);
                 var response = await GetAdapter().Get<IEnumerable<T>>(url);
 
-                // ResponseObject is null when the request failed or the body did not parse, and
-                // that value replaces the cache.
-                items = response.ResponseObject;
+                // ResponseObject is null when the request failed or the body did not parse; the
+                // cache then stays and is returned, as when offline.
+                items = response.ResponseObject ?? items;
             }
 
             return items;

@@ -62,7 +62,7 @@ namespace WelbeNia.UserControls
                 {
                     Value = 1
                 };
-                codesTrigger.SetBinding(Label.TextProperty, new Binding("Codes"));
+                codesTrigger.Binding = new Binding("Codes");
                 codesTrigger.Setters.Add(new Setter { Property = Label.TextProperty, Value = "Code" });
                 Label label2 = new Label
                 {
@@ -75,6 +75,7 @@ namespace WelbeNia.UserControls
                 };
                 sl.Children.Add(label);
                 sl.Children.Add(label2);
+                ((StackLayout)HeaderLabel.Parent).Children.Add(sl);
 
             }
 

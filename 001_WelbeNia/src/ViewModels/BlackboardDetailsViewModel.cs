@@ -198,8 +198,8 @@ namespace WelbeNia.ViewModels
             _blackboardDetails = details;
             _isFavorite = details.IsFavorite;
             ToggleFavoriteCommand = new Xamarin.Forms.Command(async () => await ToggleFavorite());
-            // LaunchMap is started on a thread pool thread through Task.Run.
-            LaunchMapCommand = new Command(() => Task.Run(() => LaunchMap()));
+            // LaunchMap runs on the main thread, where the platform launcher must be called.
+            LaunchMapCommand = new Command(() => LaunchMap());
         }
         #endregion
     }

@@ -70,8 +70,9 @@ namespace WelbeNia.ViewModels
         }
         #endregion
         #region Constructors
-        public BlackboardSelectionsViewModel()
+        public BlackboardSelectionsViewModel(BlackboardsPageViewModel parent)
         {
+            _parent = parent;
             PopulateSelectionsCommand = new Xamarin.Forms.Command(async () => await PopulateSelections());
         }
         #endregion

@@ -60,7 +60,7 @@ namespace WelbeNia.ViewModels
             {
                 if (_selections == null)
                 {
-                    _selections = new BlackboardSelectionsViewModel();
+                    _selections = new BlackboardSelectionsViewModel(this);
                 }
                 return _selections;
             }

@@ -193,7 +193,7 @@ namespace WelbeNia.ViewModels
         public async Task LoadMySpotBlackboards()
         {
             CancelAllTasks();
-            cancelMySpots = new CancellationTokenSource();
+            var cancellation = cancelMySpots = new CancellationTokenSource();
             IsBusy = true;
             try
             {
@@ -203,10 +203,10 @@ namespace WelbeNia.ViewModels
 
                 // For the special lists the "City" key carries the list name rather than a city.
                 var items = await DataStore.GetItemsAsync(true, new Dictionary<string, string>() { { "City", "MySpots" }, { "Page", Page.ToString() } });
-                // The token is checked only after the fetch returns. If a newer load started
-                // meanwhile, this throws into the catch, so the stale page never reaches Items and
-                // no finished event is raised.
-                if (cancelMySpots.Token.IsCancellationRequested)
+                // This call's own source is checked only after the fetch returns. If a newer load
+                // started meanwhile, this throws into the catch, so the stale page never reaches
+                // Items and no finished event is raised.
+                if (cancellation.Token.IsCancellationRequested)
                     throw new Exception("process was cancelled");
                 // Builds a new collection and assigns it, so bindings see one "Items" change
                 // instead of one notification per added board.
@@ -238,7 +238,7 @@ namespace WelbeNia.ViewModels
         public async Task LoadMyFavoriteBlackboards()
         {
             CancelAllTasks();
-            cancelFavorites = new CancellationTokenSource();
+            var cancellation = cancelFavorites = new CancellationTokenSource();
             IsBusy = true;
             try
             {
@@ -247,7 +247,7 @@ namespace WelbeNia.ViewModels
                     Items.Clear();
 
                 var items = await DataStore.GetItemsAsync(true, new Dictionary<string, string>() { { "City", "MyFavorites" }, { "Page", Page.ToString() } });
-                if (cancelFavorites.Token.IsCancellationRequested)
+                if (cancellation.Token.IsCancellationRequested)
                     throw new Exception("process was cancelled");
                 var newList = new List<BlackboardDetailsViewModel>();
                 newList.AddRange(Items);
@@ -256,7 +256,6 @@ namespace WelbeNia.ViewModels
                     newList.Add(new BlackboardDetailsViewModel(item));
                 }
                 Items = new ObservableCollection<BlackboardDetailsViewModel>(newList);
-                OnFinishedLoadingItems?.Invoke(new object(), new EventArgs());
                 OnFinishedLoadingItems?.Invoke(new object(), new EventArgs());
             }
             catch (Exception ex)
@@ -276,7 +275,7 @@ namespace WelbeNia.ViewModels
         public async Task LoadCityBlackboards()
         {
             CancelAllTasks();
-            cancelCities = new CancellationTokenSource();
+            var cancellation = cancelCities = new CancellationTokenSource();
             IsBusy = true;
             try
             {
@@ -285,7 +284,7 @@ namespace WelbeNia.ViewModels
                     Items.Clear();
 
                 var items = await DataStore.GetItemsAsync(true, new Dictionary<string, string>() { { "City", City }, { "Page", Page.ToString() } });
-                if (cancelCities.Token.IsCancellationRequested)
+                if (cancellation.Token.IsCancellationRequested)
                     throw new Exception("process was cancelled");
                 var newList = new List<BlackboardDetailsViewModel>();
                 newList.AddRange(Items);
@@ -294,7 +293,6 @@ namespace WelbeNia.ViewModels
                     newList.Add(new BlackboardDetailsViewModel(item));
                 }
                 Items = new ObservableCollection<BlackboardDetailsViewModel>(newList);
-                OnFinishedLoadingItems?.Invoke(new object(), new EventArgs());
                 OnFinishedLoadingItems?.Invoke(new object(), new EventArgs());
             }
             catch (Exception ex)

@@ -83,8 +83,11 @@ namespace WelbeNia.Views
 
             var timeline = (sender as Grid).FindByName<StackLayout>("PromotionTimeline");
 
-            // isExpanded is a single page-wide flag, not a per-card one. It describes the last
-            // card that was toggled.
+            // isExpanded is a single page-wide flag; it is read from the tapped card first, whose
+            // details show only while it is expanded.
+            if (details != null)
+                isExpanded = details.IsVisible;
+
             if (isExpanded)
             {
                 if (details != null)
@@ -96,6 +99,8 @@ namespace WelbeNia.Views
                 }
 
                 await AnimateObject(collapsibleGrid, tapLabelGrid);
+
+                await Task.Delay(150);
 
                 if (timeline != null)
                     timeline.IsVisible = true;
@@ -337,16 +342,18 @@ namespace WelbeNia.Views
             Carousel.ItemsSource = ViewModel.Blackboards.Items;
         }
 
+        void OnSizeChanged(object sender, EventArgs e)
+        {
+            CalculateScreenDim();
+        }
+
         protected override void OnAppearing()
         {
             base.OnAppearing();
 
-            // A new handler is added each time the page appears. Repeated appearances therefore
-            // run CalculateScreenDim several times per size change.
-            SizeChanged += (sender, e) =>
-            {
-                CalculateScreenDim();
-            };
+            // The handler is removed first, so repeated appearances keep one.
+            SizeChanged -= OnSizeChanged;
+            SizeChanged += OnSizeChanged;
 
             // Selections and the first page load only while no selection items exist, so returning
             // to the page keeps the current list.
