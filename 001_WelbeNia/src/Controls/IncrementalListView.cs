@@ -59,9 +59,9 @@ namespace WelbeNia.Controls
 					{
 						lastPosition = currentItemIndex;
 
-						// Skipped while a load or pull-to-refresh runs, or once the source reports
-						// no more items.
-						if (!incrementalLoading.IsBusy && !IsRefreshing && incrementalLoading.HasMoreItems)
+						// Skipped without an incremental source, while a load or pull-to-refresh
+						// runs, or once the source reports no more items.
+						if (incrementalLoading != null && !incrementalLoading.IsBusy && !IsRefreshing && incrementalLoading.HasMoreItems)
 						{
 							LoadMoreItems();
 						}

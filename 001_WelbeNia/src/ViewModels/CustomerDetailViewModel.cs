@@ -36,8 +36,8 @@ namespace WelbeNia.ViewModels
             Customer = customer;
 
             BackNavCommand = new Command(() => BackNav());
-            // The launch runs on a worker thread through Task.Run, off the UI thread.
-            LaunchMapCommand = new Command(() => Task.Run(() => LaunchMap()));
+            // The launch runs on the UI thread, where the platform launcher must be called.
+            LaunchMapCommand = new Command(() => LaunchMap());
         }
 
         public async void LaunchMap()
