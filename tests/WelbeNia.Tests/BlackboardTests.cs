@@ -26,6 +26,17 @@ namespace WelbeNia.Tests
             return Assert.IsType<BlackboardsPage>(Screen.Current);
         }
 
+        /// <summary>
+        /// Signed in, on the blackboards tab, once My Spots and the city chips are shown.
+        /// </summary>
+        static async Task<BlackboardsPage> OpenLoadedAsync(Backend backend)
+        {
+            await backend.SignInAsync();
+            var page = Open();
+            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+            return page;
+        }
+
         static List<Frame> Chips(Page page) => ((IElementController)Screen.All<CollectionView>(page).Single()).LogicalChildren.Select(c => (Frame)((Frame)c).Content).ToList();
 
         static string ChipTexts(Page page) => string.Join(",", Chips(page).Select(c => Screen.All<Label>(c).Last().Text + (c.BorderColor == (Color)Xamarin.Forms.Application.Current.Resources["Primary"] ? "*" : "")));
@@ -60,9 +71,7 @@ namespace WelbeNia.Tests
         public async Task Refreshing_the_chips_without_an_answer_keeps_the_cities()
         {
             var backend = await Backend.StartAsync();
-            await backend.SignInAsync();
-            var page = Open();
-            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+            var page = await OpenLoadedAsync(backend);
             await backend.DisposeAsync();
             var strip = Screen.All<RefreshView>(page).First();
 
@@ -75,9 +84,7 @@ namespace WelbeNia.Tests
         public async Task A_chip_tapped_twice_before_its_list_arrives_shows_the_list_once()
         {
             await using var backend = await Backend.StartAsync();
-            await backend.SignInAsync();
-            var page = Open();
-            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+            var page = await OpenLoadedAsync(backend);
 
             Screen.Tap(Chips(page)[0]);
             Screen.Tap(Chips(page)[0]);
@@ -90,9 +97,7 @@ namespace WelbeNia.Tests
         public async Task An_entry_of_the_selections_list_loads_into_the_pages_boards()
         {
             await using var backend = await Backend.StartAsync();
-            await backend.SignInAsync();
-            var page = Open();
-            await Screen.Until(() => Shows(page, MySpots) && ChipTexts(page).Contains("Austin"));
+            var page = await OpenLoadedAsync(backend);
             var selections = page.ViewModel.Selections;
 
             selections.PopulateSelectionsCommand.Execute(null);
