@@ -28,17 +28,17 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 			const string __id = "(Landroid/content/Context;Landroid/util/AttributeSet;I)V";
 			// The argument block lives on this stack frame only. It is valid for the calls below
 			// and must not be stored or used after return.
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [3];
+			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 			// A null argument becomes a Java null. Any non-null argument must be a
 			// Java.Lang.Object, or this cast throws InvalidCastException before any Java object is
 			// created.
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__jnienv [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			__jnienv [2] = new JniArgumentValue (p2);
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			__args [2] = new JniArgumentValue (p2);
 			// Passing this.GetType(), not this class, lets a managed subclass with its own Java
 			// type get that Java class instantiated. The constructor signature in __id still names
 			// this class's constructor.
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __jnienv);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __args);
 			// SetHandle must run between StartCreateInstance and FinishCreateInstance. The peer is
 			// then bound to the new Java reference before construction finishes, so any callback
 			// into managed overrides made during it can find this object. TransferLocalRef hands
@@ -46,7 +46,7 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			// Keep this call last, with the same __id and argument block used to start the
 			// instance, since both halves describe the same constructor call.
-			_members.InstanceMethods.FinishCreateInstance (__id, this, __jnienv);
+			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
 		/// <summary>
@@ -61,12 +61,12 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 				return;
 
 			const string __id = "(Landroid/content/Context;Landroid/util/AttributeSet;)V";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__jnienv [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __jnienv);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-			_members.InstanceMethods.FinishCreateInstance (__id, this, __jnienv);
+			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
@@ -77,11 +77,11 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 				return;
 
 			const string __id = "(Landroid/content/Context;)V";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __jnienv);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-			_members.InstanceMethods.FinishCreateInstance (__id, this, __jnienv);
+			_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 		}
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		}
 
 		/// <summary>
-		/// This property is read-only here. The class exposes no setter for the selection listener.
+		/// This property is read-only here; the listener is set through SetOnNavigationItemSelectedListener, inherited from BottomNavigationView.
 		/// </summary>
 		public virtual unsafe global::Android.Support.Design.Widget.BottomNavigationView.IOnNavigationItemSelectedListener OnNavigationItemSelectedListener {
 			[Register ("getOnNavigationItemSelectedListener", "()Landroid/support/design/widget/BottomNavigationView$OnNavigationItemSelectedListener;", "GetGetOnNavigationItemSelectedListenerHandler")]
@@ -157,10 +157,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public static unsafe int Dp2px (global::Android.Content.Context p0, float p1)
 		{
 			const string __id = "dp2px.(Landroid/content/Context;F)I";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return _members.StaticMethods.InvokeInt32Method (__id, __jnienv);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [1] = new JniArgumentValue (p1);
+			return _members.StaticMethods.InvokeInt32Method (__id, __args);
 		}
 
 		/// <summary>
@@ -171,9 +171,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner EnableAnimation (bool p0)
 		{
 			const string __id = "enableAnimation.(Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -186,9 +186,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner EnableItemShiftingMode (bool p0)
 		{
 			const string __id = "enableItemShiftingMode.(Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Obsolete ("deprecated")]
@@ -196,9 +196,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner EnableShiftingMode (bool p0)
 		{
 			const string __id = "enableShiftingMode.(Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -209,10 +209,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner EnableShiftingMode (int p0, bool p1)
 		{
 			const string __id = "enableShiftingMode.(IZ)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -223,9 +223,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Android.Support.Design.Internal.BottomNavigationItemView GetBottomNavigationItemView (int p0)
 		{
 			const string __id = "getBottomNavigationItemView.(I)Landroid/support/design/internal/BottomNavigationItemView;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Android.Support.Design.Internal.BottomNavigationItemView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Android.Support.Design.Internal.BottomNavigationItemView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("getBottomNavigationItemViews", "()[Landroid/support/design/internal/BottomNavigationItemView;", "GetGetBottomNavigationItemViewsHandler")]
@@ -241,18 +241,18 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Android.Widget.ImageView GetIconAt (int p0)
 		{
 			const string __id = "getIconAt.(I)Landroid/widget/ImageView;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Android.Widget.ImageView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Android.Widget.ImageView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("getLargeLabelAt", "(I)Landroid/widget/TextView;", "GetGetLargeLabelAt_IHandler")]
 		public virtual unsafe global::Android.Widget.TextView GetLargeLabelAt (int p0)
 		{
 			const string __id = "getLargeLabelAt.(I)Landroid/widget/TextView;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Android.Widget.TextView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Android.Widget.TextView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -263,18 +263,18 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe int GetMenuItemPosition (global::Android.Views.IMenuItem p0)
 		{
 			const string __id = "getMenuItemPosition.(Landroid/view/MenuItem;)I";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __jnienv);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
 		}
 
 		[Register ("getSmallLabelAt", "(I)Landroid/widget/TextView;", "GetGetSmallLabelAt_IHandler")]
 		public virtual unsafe global::Android.Widget.TextView GetSmallLabelAt (int p0)
 		{
 			const string __id = "getSmallLabelAt.(I)Landroid/widget/TextView;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Android.Widget.TextView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Android.Widget.TextView> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -285,9 +285,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetCurrentItem (int p0)
 		{
 			const string __id = "setCurrentItem.(I)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -298,19 +298,19 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconMarginTop (int p0, int p1)
 		{
 			const string __id = "setIconMarginTop.(II)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("setIconSize", "(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;", "GetSetIconSize_FHandler")]
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconSize (float p0)
 		{
 			const string __id = "setIconSize.(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -321,10 +321,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconSize (float p0, float p1)
 		{
 			const string __id = "setIconSize.(FF)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -334,11 +334,11 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconSizeAt (int p0, float p1, float p2)
 		{
 			const string __id = "setIconSizeAt.(IFF)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [3];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue (p1);
-			__jnienv [2] = new JniArgumentValue (p2);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			__args [2] = new JniArgumentValue (p2);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -349,10 +349,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconTintList (int p0, global::Android.Content.Res.ColorStateList p1)
 		{
 			const string __id = "setIconTintList.(ILandroid/content/res/ColorStateList;)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -363,9 +363,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconVisibility (bool p0)
 		{
 			const string __id = "setIconVisibility.(Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -375,9 +375,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetIconsMarginTop (int p0)
 		{
 			const string __id = "setIconsMarginTop.(I)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -387,10 +387,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetItemBackground (int p0, int p1)
 		{
 			const string __id = "setItemBackground.(II)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue (p1);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -401,9 +401,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetItemHeight (int p0)
 		{
 			const string __id = "setItemHeight.(I)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -414,27 +414,27 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetLargeTextSize (float p0)
 		{
 			const string __id = "setLargeTextSize.(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("setSmallTextSize", "(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;", "GetSetSmallTextSize_FHandler")]
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetSmallTextSize (float p0)
 		{
 			const string __id = "setSmallTextSize.(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("setTextSize", "(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;", "GetSetTextSize_FHandler")]
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetTextSize (float p0)
 		{
 			const string __id = "setTextSize.(F)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -445,19 +445,19 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetTextTintList (int p0, global::Android.Content.Res.ColorStateList p1)
 		{
 			const string __id = "setTextTintList.(ILandroid/content/res/ColorStateList;)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue (p0);
-			__jnienv [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (p0);
+			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[Register ("setTextVisibility", "(Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;", "GetSetTextVisibility_ZHandler")]
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetTextVisibility (bool p0)
 		{
 			const string __id = "setTextVisibility.(Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue (p0);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (p0);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -468,9 +468,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetTypeface (global::Android.Graphics.Typeface p0)
 		{
 			const string __id = "setTypeface.(Landroid/graphics/Typeface;)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -480,10 +480,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetTypeface (global::Android.Graphics.Typeface p0, int p1)
 		{
 			const string __id = "setTypeface.(Landroid/graphics/Typeface;I)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [1] = new JniArgumentValue (p1);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -494,9 +494,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetupWithViewPager (global::Android.Support.V4.View.ViewPager p0)
 		{
 			const string __id = "setupWithViewPager.(Landroid/support/v4/view/ViewPager;)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -506,10 +506,10 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 		public virtual unsafe global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner SetupWithViewPager (global::Android.Support.V4.View.ViewPager p0, bool p1)
 		{
 			const string __id = "setupWithViewPager.(Landroid/support/v4/view/ViewPager;Z)Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;";
-			JniArgumentValue* __jnienv = stackalloc JniArgumentValue [2];
-			__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__jnienv [1] = new JniArgumentValue (p1);
-			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __jnienv).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [1] = new JniArgumentValue (p1);
+			return global::Java.Lang.Object.GetObject<global::Com.Obdevel.Bottomnavigationviewex.BottomNavigationViewInner> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -1243,9 +1243,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 			public virtual unsafe bool OnNavigationItemSelected (global::Android.Views.IMenuItem p0)
 			{
 				const string __id = "onNavigationItemSelected.(Landroid/view/MenuItem;)Z";
-				JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-				__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __jnienv);
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 			}
 
 			/// <summary>
@@ -1255,9 +1255,9 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 			public virtual unsafe void SetOnNavigationItemSelectedListener (global::Android.Support.Design.Widget.BottomNavigationView.IOnNavigationItemSelectedListener p0)
 			{
 				const string __id = "setOnNavigationItemSelectedListener.(Landroid/support/design/widget/BottomNavigationView$OnNavigationItemSelectedListener;)V";
-				JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-				__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 
 		}
@@ -1361,20 +1361,20 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 					return;
 
 				const string __id = "(Lcom/obdevel/bottomnavigationviewex/BottomNavigationViewInner;)V";
-				JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-				__jnienv [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __jnienv);
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, __jnienv);
+				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			}
 
 			[Register ("onPageScrollStateChanged", "(I)V", "GetOnPageScrollStateChanged_IHandler")]
 			public virtual unsafe void OnPageScrollStateChanged (int p0)
 			{
 				const string __id = "onPageScrollStateChanged.(I)V";
-				JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-				__jnienv [0] = new JniArgumentValue (p0);
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (p0);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 
 			/// <summary>
@@ -1385,20 +1385,20 @@ namespace Com.Obdevel.Bottomnavigationviewex {
 			public virtual unsafe void OnPageScrolled (int p0, float p1, int p2)
 			{
 				const string __id = "onPageScrolled.(IFI)V";
-				JniArgumentValue* __jnienv = stackalloc JniArgumentValue [3];
-				__jnienv [0] = new JniArgumentValue (p0);
-				__jnienv [1] = new JniArgumentValue (p1);
-				__jnienv [2] = new JniArgumentValue (p2);
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (p1);
+				__args [2] = new JniArgumentValue (p2);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 
 			[Register ("onPageSelected", "(I)V", "GetOnPageSelected_IHandler")]
 			public virtual unsafe void OnPageSelected (int p0)
 			{
 				const string __id = "onPageSelected.(I)V";
-				JniArgumentValue* __jnienv = stackalloc JniArgumentValue [1];
-				__jnienv [0] = new JniArgumentValue (p0);
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __jnienv);
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (p0);
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 
 		}
