@@ -43,9 +43,7 @@ namespace WelbeNia.Services
             // statuses still return the message.
             try
             {
-                HttpResponseMessage httpResponse = await Client.GetAsync(urlSegment);
-
-                return httpResponse;
+                return await Client.GetAsync(urlSegment);
             }
             catch
             {
@@ -74,8 +72,7 @@ namespace WelbeNia.Services
 
             try
             {
-                HttpResponseMessage httpResponse = await Client.PostAsync(urlSegment, content);
-                return httpResponse;
+                return await Client.PostAsync(urlSegment, content);
             }
             catch
             {
@@ -96,8 +93,7 @@ namespace WelbeNia.Services
 
             try
             {
-                HttpResponseMessage httpResponse = await Client.PutAsync(urlSegment, content);
-                return httpResponse;
+                return await Client.PutAsync(urlSegment, content);
             }
             catch
             {
@@ -124,8 +120,7 @@ namespace WelbeNia.Services
         {
             try
             {
-                HttpResponseMessage httpResponse = await Client.DeleteAsync(urlSegment);
-                return httpResponse;
+                return await Client.DeleteAsync(urlSegment);
             }
             catch
             {

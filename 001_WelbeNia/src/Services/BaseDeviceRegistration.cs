@@ -69,7 +69,8 @@ namespace WelbeNia.Services
                     Platform = Device.RuntimePlatform
                 };
 
-                var response = await adapter.Post($"devicetoken", body);
+                await adapter.Post("devicetoken", body);
+
             }
         }
     }

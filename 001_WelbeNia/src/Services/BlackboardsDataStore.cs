@@ -28,7 +28,7 @@ namespace WelbeNia.Services
             else if (queryParams.ContainsKey("City") && queryParams["City"] == "MyFavorites")
             {
                 // This path carries no page segment.
-                path = $"GetFavoriteBlackboards";
+                path = "GetFavoriteBlackboards";
             }
             else if (queryParams.ContainsKey("City"))
             {

@@ -18,34 +18,33 @@ namespace WelbeNia.Validations
                 return false;
             }
 
-            if (!(value is string))
+            if (!(value is string text))
             {
                 return false;
             }
 
-            // The cast goes through object because T cannot convert to string directly.
-            if (!((string)(object)value).Any(char.IsLower))
+            if (!text.Any(char.IsLower))
             {
                 return false;
             }
 
-            if (!((string)(object)value).Any(char.IsUpper))
+            if (!text.Any(char.IsUpper))
             {
                 return false;
             }
 
-            if (((string)(object)value).Count() < 6)
+            if (text.Count() < 6)
             {
                 return false;
             }
 
             // Spaces and punctuation both count as the symbol here.
-            if (((string)(object)value).Count(c => !char.IsLetterOrDigit(c)) <= 0)
+            if (text.Count(c => !char.IsLetterOrDigit(c)) <= 0)
             {
                 return false;
             }
 
-            if (!((string)(object)value).Any(char.IsNumber))
+            if (!text.Any(char.IsNumber))
             {
                 return false;
             }

@@ -167,8 +167,8 @@ namespace WelbeNia.ViewModels
                     ? new Uri("http://maps.apple.com/?q=" + query)
                     : new Uri("geo:0,0?q=" + query);
             // The map opens only if some app can handle the URI. Otherwise nothing happens.
-            var isValid = await Launcher.CanOpenAsync(geoUri);
-            if (isValid)
+            var canOpen = await Launcher.CanOpenAsync(geoUri);
+            if (canOpen)
             {   
                 await Launcher.OpenAsync(geoUri);
             }
@@ -188,7 +188,8 @@ namespace WelbeNia.ViewModels
         {
             IsFavorite = !IsFavorite;
             var service = new Adapter("mobile"); 
-            var response = await service.Post<AcceptPromotionResult>($"togglepatronfavorite/{Id}", new { });
+            await service.Post<AcceptPromotionResult>($"togglepatronfavorite/{Id}", new { });
+
         }
         #endregion
 

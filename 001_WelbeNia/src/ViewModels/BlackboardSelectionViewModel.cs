@@ -129,9 +129,10 @@ namespace WelbeNia.ViewModels
         /// <summary>
         /// Assigns the backing fields directly, so no change events fire during construction.
         /// </summary>
-        public BlackboardSelectionViewModel(string title, bool usesIcon, string icon, Color iconColor)
+        public BlackboardSelectionViewModel(string text, bool usesIcon, string icon, Color iconColor)
         {
-            _text = title;
+            _text = text;
+
             _usesIcon = usesIcon;
             _icon = icon;
             _iconColor = iconColor;

@@ -109,7 +109,8 @@ namespace WelbeNia.ViewModels
         {
             get
             {
-                return 0;
+                return _foldPercentage;
+
             }
         }
         public double TopCardHeight

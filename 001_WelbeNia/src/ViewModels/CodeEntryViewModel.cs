@@ -62,7 +62,8 @@ namespace WelbeNia.ViewModels
 
                         // Moves on to user registration only after both local validation and the
                         // server check pass.
-                        if (validation == true)
+                        if (validation)
+
                         {
                             // For now we want to disble the back nav
                             var page = new RegistrationUserInfoPage();
@@ -121,14 +122,14 @@ namespace WelbeNia.ViewModels
 
 
                 // A network or parse failure is caught below and shown on the field.
-                var confirmation = await CheckCode(customerCode.Value);
+                var codeCheck = await CheckCode(customerCode.Value);
 
                 // Only the Redeemed response gets its own message here; expired and every other
                 // error show as invalid.
-                if (confirmation.Result == CheckCodeResult.ResultStatus.Failure)
+                if (codeCheck.Result == CheckCodeResult.ResultStatus.Failure)
                 {
                     // Invalid!
-                    customerCode.Errors = new List<string>() { (confirmation.ResultResponse == Models.CheckCodeResult.ResultCodeMessage.Redeemed ? "This code has already been redeemed" : "This code is invalid") };
+                    customerCode.Errors = new List<string>() { (codeCheck.ResultResponse == Models.CheckCodeResult.ResultCodeMessage.Redeemed ? "This code has already been redeemed" : "This code is invalid") };
 
                 }
                 else
@@ -231,9 +232,7 @@ namespace WelbeNia.ViewModels
             {
                 using (StreamReader reader = new System.IO.StreamReader(response.GetResponseStream()))
                 {
-                    string dataString = await reader.ReadToEndAsync();
-
-                    rawResponse = dataString;
+                    rawResponse = await reader.ReadToEndAsync();
                 }
             }
 
@@ -271,8 +270,8 @@ namespace WelbeNia.ViewModels
                 {
                     if (response != null)
                     {
-                        HttpWebResponse statusCode = (HttpWebResponse)response;
-                        Console.WriteLine("Error code: {0}", statusCode.StatusCode);
+                        HttpWebResponse httpResponse = (HttpWebResponse)response;
+                        Console.WriteLine("Error code: {0}", httpResponse.StatusCode);
                         using (Stream data = response.GetResponseStream())
                         using (var reader = new StreamReader(data))
                         {

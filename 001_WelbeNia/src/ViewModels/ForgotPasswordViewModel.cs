@@ -37,11 +37,11 @@ namespace WelbeNia.ViewModels
             SubmitCommand = new Command(
                     async () =>
                     {
-                        var loggedIn = await ForgotPassword();
+                        var submitted = await ForgotPassword();
 
                         // True means the server answered with a success status; on success the
                         // page is popped back to where it came from.
-                        if (loggedIn)
+                        if (submitted)
                         {
                             await App.Current.MainPage.DisplayAlert("Sent!", "You should have recieved an email!", "OK");
                             await App.Current.MainPage.Navigation.PopAsync();
@@ -94,16 +94,10 @@ namespace WelbeNia.ViewModels
         {
 
 
-            // The body is an empty object; the address travels only in the URL path.
-            var passwordData = new
-            {
-            };
-
-
             var restService = new Adapter("mobile");
 
-            // The address is appended to the path unescaped.
-            return await restService.Post("forgotpassword/" + email, passwordData);
+            // The body is an empty object; the address travels only in the URL path, appended unescaped.
+            return await restService.Post("forgotpassword/" + email, new { });
         }
 
 
@@ -113,7 +107,8 @@ namespace WelbeNia.ViewModels
             email.Validations.Add(new EmailRule<string>
             {
                 ValidationMessage = "An email is required."
-            }); ;
+            });
+
 
             Validatables.Add(email);
         }

@@ -153,9 +153,10 @@ namespace WelbeNia.ViewModels
             // happens only after a successful sign-in.
             if (result)
             {
-                var device = DependencyService.Get<IDeviceRegistration>();
+                var deviceRegistration = DependencyService.Get<IDeviceRegistration>();
 
-                device.RegisterForNotifications();
+                deviceRegistration.RegisterForNotifications();
+
             }
 
             return result;

@@ -9,6 +9,7 @@ namespace WelbeNia.ViewModels
         /// Each read builds a new Privacy and returns its privacy field. The setter discards any
         /// value.
         /// </summary>
-        public string PrivacyText { get { var s = new Privacy(); return s.privacy; } set { } }
+        public string PrivacyText { get { return new Privacy().privacy; } set { } }
+
     }
 }

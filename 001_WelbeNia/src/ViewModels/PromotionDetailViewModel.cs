@@ -284,7 +284,8 @@ namespace WelbeNia.ViewModels
 
             var adapter = new Adapter("mobile");
 
-            var response = await adapter.Post<AcceptPromotionResult>("patronviewedcast/" + Promotion.Id, new object());
+            await adapter.Post<AcceptPromotionResult>("patronviewedcast/" + Promotion.Id, new object());
+
 
             promotion.DidViewCast = true;
         }
@@ -372,8 +373,7 @@ namespace WelbeNia.ViewModels
                     vm.ReviewMode = true;
                 }
 
-                var p = new ArrivedPage(vm);
-                await Navigation.PushModalAsync(p);
+                await Navigation.PushModalAsync(new ArrivedPage(vm));
             }
         }
 

@@ -72,8 +72,8 @@ namespace WelbeNia.ViewModels
         /// </summary>
         public void UpdateSetting(Setting setting)
         {
-            var p = Preferences.Find((s) => s.Name == setting.Name);
-            p.Enabled = setting.Enabled;
+            var preference = Preferences.Find((s) => s.Name == setting.Name);
+            preference.Enabled = setting.Enabled;
 
             // Index 0 is Mobile Notifications and index 1 is Email Notifications, matching the
             // order built in LoadSettings.
@@ -94,8 +94,9 @@ namespace WelbeNia.ViewModels
         /// </summary>
         public void LogOut()
         {
-            var device = DependencyService.Get<IDeviceRegistration>();
-            device.ClearDeviceToken();
+            var deviceRegistration = DependencyService.Get<IDeviceRegistration>();
+            deviceRegistration.ClearDeviceToken();
+
 
             WelbeNia.Helpers.Settings.AuthToken = string.Empty;
             WelbeNia.Helpers.Settings.AuthTokenExpiration = DateTime.MinValue;

@@ -6,8 +6,8 @@ using WelbeNia.Validations;
 namespace WelbeNia.ViewModels
 {
     /// <summary>
-    /// Derived constructors run after this base constructor, so AddValidations is called before any
-    /// field initializers in the subclass constructor body run. It relies only on field
+    /// Derived constructors run after this base constructor, so AddValidations runs after the
+    /// subclass's field initializers and before its constructor body. It relies only on field
     /// initializers.
     /// </summary>
     public abstract class ValidatedViewModel : BaseViewModel
