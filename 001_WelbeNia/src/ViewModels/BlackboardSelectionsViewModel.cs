@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using WelbeNia.Models;
+using WelbeNia.Controls;
 using WelbeNia.Services;
 using System;
 using System.Windows.Input;
@@ -49,8 +50,8 @@ namespace WelbeNia.ViewModels
                 var items = await DataStore.GetItemsAsync(false, null);
                 Items.Clear();
 
-                Items.Add(new BlackboardSelectionViewModel("My Spots", true, "\uf279", Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await _parent.Blackboards.LoadMySpotBlackboards()) });
-                Items.Add(new BlackboardSelectionViewModel("My Favorites", true, "\uf004", Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await _parent.Blackboards.LoadMyFavoriteBlackboards()) });
+                Items.Add(new BlackboardSelectionViewModel("My Spots", true, FontAwesomeIcon.Map, Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await _parent.Blackboards.LoadMySpotBlackboards()) });
+                Items.Add(new BlackboardSelectionViewModel("My Favorites", true, FontAwesomeIcon.Heart, Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await _parent.Blackboards.LoadMyFavoriteBlackboards()) });
                 foreach (var item in items)
                 {
                     // Every city entry runs LoadCityBlackboards, which reads Blackboards.City. The

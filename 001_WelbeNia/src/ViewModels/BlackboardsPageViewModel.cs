@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using WelbeNia.Models;
+using WelbeNia.Controls;
 using WelbeNia.Services;
 using System;
 using System.Windows.Input;
@@ -86,8 +87,8 @@ namespace WelbeNia.ViewModels
 
                 // "My Spots" starts as the active entry and is flagged IsMySpots. "My Favorites"
                 // is flagged IsFavorites.
-                Items.Add(new BlackboardSelectionViewModel("My Spots", true, "\uf279", Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await Blackboards.LoadMySpotBlackboards()), IsActive = true, IsMySpots = true });
-                Items.Add(new BlackboardSelectionViewModel("My Favorites", true, "\uf004", Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await Blackboards.LoadMyFavoriteBlackboards()), IsFavorites = true });
+                Items.Add(new BlackboardSelectionViewModel("My Spots", true, FontAwesomeIcon.Map, Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await Blackboards.LoadMySpotBlackboards()), IsActive = true, IsMySpots = true });
+                Items.Add(new BlackboardSelectionViewModel("My Favorites", true, FontAwesomeIcon.Heart, Color.Blue) { LoadItemsCommand = new Xamarin.Forms.Command(async () => await Blackboards.LoadMyFavoriteBlackboards()), IsFavorites = true });
                 foreach (var item in items)
                 {
                     // City entries run LoadCityBlackboards, which uses Blackboards.City. That

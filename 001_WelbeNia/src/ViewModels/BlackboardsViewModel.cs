@@ -1,4 +1,5 @@
 using WelbeNia.Models;
+using WelbeNia.Controls;
 using WelbeNia.Services;
 using System;
 using System.Collections.Generic;
@@ -149,7 +150,7 @@ namespace WelbeNia.ViewModels
         {
             get
             {
-                return "\uf279";
+                return FontAwesomeIcon.Map;
             }
         }
 

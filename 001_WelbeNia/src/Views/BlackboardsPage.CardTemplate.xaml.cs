@@ -56,11 +56,11 @@ namespace WelbeNia.Views
 
             var stackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = 0, Margin = 0 };
             var favoriteStack = new StackLayout { Orientation = StackOrientation.Vertical, WidthRequest = 35, VerticalOptions = LayoutOptions.CenterAndExpand};
-            var favoriteIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = "\uF279", TextColor = (Color)Xamarin.Forms.Application.Current.Resources["Primary"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center, Padding = new Thickness(2, 2, 0, 2), Margin = 0 };
+            var favoriteIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Map, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["Primary"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center, Padding = new Thickness(2, 2, 0, 2), Margin = 0 };
             // The member icon shows only for items where IsPatron is true. The heart below it
             // always shows.
             favoriteIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsPatron"));
-            var favoriteStarBorder = new WelbeNia.Controls.FontAwesomeIcon { Text = "\uF004", HorizontalOptions = LayoutOptions.Center, VerticalOptions =LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, FontSize = 16, Padding = 2, Margin = 0 };
+            var favoriteStarBorder = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Heart, HorizontalOptions = LayoutOptions.Center, VerticalOptions =LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, FontSize = 16, Padding = 2, Margin = 0 };
             // The two triggers cover IsFavorite true and false and set the heart's colour for
             // each. The heart has no TextColor of its own, so with neither trigger active it keeps
             // the default label colour.
@@ -245,7 +245,7 @@ namespace WelbeNia.Views
             var titleStackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = 0, Margin = new Thickness(5, 20, 0, 0) };
             Grid.SetColumn(titleStackLayout, 0);
 
-            var viewInMapIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = "\uF041", TextColor = (Color)Xamarin.Forms.Application.Current.Resources["BlackColor"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
+            var viewInMapIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.MapMarkerAlt, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["BlackColor"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
 
             var viewInMapFrame = new Frame { BorderColor = Color.Transparent, HasShadow = false, Padding = 0, Margin = new Thickness(5, 0, 0, 0) };
             var smallViewInMapIconTapGestureRecognizer = new TapGestureRecognizer();
@@ -282,7 +282,7 @@ namespace WelbeNia.Views
 
             // The phone number is plain text here; no tap action is attached to this row.
             var phoneStackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Margin = new Thickness(5, 0, 0, 0) };
-            var phoneMarkerIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = "\uF095", TextColor = (Color)Xamarin.Forms.Application.Current.Resources["BlackColor"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
+            var phoneMarkerIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Phone, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["BlackColor"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
             var phoneNumberText = new Label();
             phoneNumberText.SetBinding(Label.TextProperty, new Binding("PhoneNumber"));
             phoneNumberText.HorizontalOptions = LayoutOptions.Start;

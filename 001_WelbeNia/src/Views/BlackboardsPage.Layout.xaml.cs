@@ -83,7 +83,7 @@ namespace WelbeNia.Views
 			RelativeLayout.SetHeightConstraint (offlineLayout, Constraint.RelativeToParent (parent => parent.Height * 1));
 			var offlineMessage = new EmptyMessage ();
 			offlineMessage.SetValue (EmptyMessage.MessageProperty, "Not Connected");
-			offlineMessage.SetValue (EmptyMessage.IconProperty, "\uF1E6");
+			offlineMessage.SetValue (EmptyMessage.IconProperty, FontAwesomeIcon.Plug);
 			offlineLayout.Children.Add (offlineMessage);
 			// Added after the carousel and spinner so the notice covers them when visible.
 			CarouselArea.Children.Add (offlineLayout);

@@ -77,12 +77,12 @@ namespace WelbeNia.Views
                 // IconColor values. They revert when IsMySpots turns false.
                 var mySpotsTrigger = new DataTrigger(typeof(FontAwesomeIcon)) { Binding = new Binding("IsMySpots"), Value = true };
                 mySpotsTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = GetResource("Primary") });
-                mySpotsTrigger.Setters.Add(new Setter { Property = Label.TextProperty, Value = "\uF279" });
+                mySpotsTrigger.Setters.Add(new Setter { Property = Label.TextProperty, Value = FontAwesomeIcon.Map });
                 icon.Triggers.Add(mySpotsTrigger);
 
                 var favoritesTrigger = new DataTrigger(typeof(FontAwesomeIcon)) { Binding = new Binding("IsFavorites"), Value = true };
                 favoritesTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = GetResource("FavoriteColor") });
-                favoritesTrigger.Setters.Add(new Setter { Property = Label.TextProperty, Value = "\uF004" });
+                favoritesTrigger.Setters.Add(new Setter { Property = Label.TextProperty, Value = FontAwesomeIcon.Heart });
                 icon.Triggers.Add(favoritesTrigger);
 
                 itemLayout.Children.Add(icon);

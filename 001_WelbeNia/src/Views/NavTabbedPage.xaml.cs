@@ -1,3 +1,4 @@
+using WelbeNia.Controls;
 using WelbeNia.ViewModels;
 using Naxam.Controls.Forms;
 using Xamarin.Forms;
@@ -18,7 +19,7 @@ namespace WelbeNia.Views
                 Title = "Enter Code",
                 IconImageSource = "add.png",
             });
-            Children.Add(new NavigationPage(new PromotionListPage(new PromotionListViewModel(Navigation, "Invitations", null, true, "No Active Invitations", "\uf0e0")))
+            Children.Add(new NavigationPage(new PromotionListPage(new PromotionListViewModel(Navigation, "Invitations", null, true, "No Active Invitations", FontAwesomeIcon.EnvelopeClosed)))
             {
                 Title = "Invitations",
                 IconImageSource = "envelope.png"
@@ -50,7 +51,7 @@ namespace WelbeNia.Views
                 Title = "Enter Code",
                 IconImageSource = "add.png",
             });
-            var vm = new PromotionListViewModel(Navigation, "Invitations", null, true, "No Active Invitations", "\uf0e0");
+            var vm = new PromotionListViewModel(Navigation, "Invitations", null, true, "No Active Invitations", FontAwesomeIcon.EnvelopeClosed);
             Children.Add(new NavigationPage(new PromotionListPage(vm, promotionId))
             {
                 Title = "Invitations",

@@ -1,3 +1,4 @@
+using WelbeNia.Controls;
 using WelbeNia.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -14,9 +15,9 @@ namespace WelbeNia.Views
            
             // Tabs show in added order, Active first; the lists differ in flag, empty-state text
             // and icon glyph.
-            Children.Add(new PromotionListPage(new PromotionListViewModel(this.Navigation, "Active", null, true, "No Active Promotions", "\uF145")));
+            Children.Add(new PromotionListPage(new PromotionListViewModel(this.Navigation, "Active", null, true, "No Active Promotions", FontAwesomeIcon.Ticket)));
            
-            Children.Add(new PromotionListPage(new PromotionListViewModel(this.Navigation, "History", null, false, "No Past Promotions", "\uF1DA")));
+            Children.Add(new PromotionListPage(new PromotionListViewModel(this.Navigation, "History", null, false, "No Past Promotions", FontAwesomeIcon.History)));
 
             InitializeComponent();
 
