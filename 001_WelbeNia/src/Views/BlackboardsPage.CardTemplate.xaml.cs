@@ -7,11 +7,11 @@ namespace WelbeNia.Views
     public partial class BlackboardsPage : ContentPage
     {
         /// <summary>
-        /// Builds the view tree for one promotion card and returns its outer frame, so each call
+        /// Builds the view tree for one blackboard card and returns its outer frame, so each call
         /// yields a separate card with its own controls and name scope. All bindings resolve
-        /// against the card's BindingContext, the promotion item.
+        /// against the card's BindingContext, the blackboard item.
         /// </summary>
-        internal object LoadDataTemplate()
+        internal object LoadCarouselItemTemplate()
         {
             var borderFrame = new Frame { BorderColor = Color.Transparent };
             // Card padding comes from the item's HorizontalCardMargin, so the spacing between
@@ -25,21 +25,19 @@ namespace WelbeNia.Views
             // The colour is read from application resources at build time. The "WhiteColor" key
             // must exist there, or this lookup throws.
             root.BackgroundColor = (Color)Xamarin.Forms.Application.Current.Resources["WhiteColor"];
-            root.Padding = 0;
-            root.Margin = 0;
 
             var tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += OnTapped;
             // A "." Binding binds to the BindingContext itself, so OnTapped receives the
-            // promotion item as CommandParameter.
+            // blackboard item as CommandParameter.
             tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
             root.GestureRecognizers.Add(tapGestureRecognizer);
 
             // Root rows: a 50-unit header for the name and markers, a star row for the promotion
             // that takes all remaining height, and a 20-unit row for the tap hint.
-            root.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("50") });
-            root.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*") });
-            root.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("20") });
+            root.RowDefinitions.Add(new RowDefinition { Height = new GridLength(50) });
+            root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
+            root.RowDefinitions.Add(new RowDefinition { Height = new GridLength(20) });
 
             var favoriteBorder = new Frame { BorderColor = Color.Transparent };
             favoriteBorder.HorizontalOptions = LayoutOptions.FillAndExpand;
@@ -56,22 +54,22 @@ namespace WelbeNia.Views
 
             var stackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = 0, Margin = 0 };
             var favoriteStack = new StackLayout { Orientation = StackOrientation.Vertical, WidthRequest = 35, VerticalOptions = LayoutOptions.CenterAndExpand};
-            var favoriteIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Map, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["Primary"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center, Padding = new Thickness(2, 2, 0, 2), Margin = 0 };
+            var mySpotsMarker = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Map, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["Primary"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, VerticalOptions = LayoutOptions.Center, Padding = new Thickness(2, 2, 0, 2), Margin = 0 };
             // The member icon shows only for items where IsPatron is true. The heart below it
             // always shows.
-            favoriteIcon.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsPatron"));
-            var favoriteStarBorder = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Heart, HorizontalOptions = LayoutOptions.Center, VerticalOptions =LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, FontSize = 16, Padding = 2, Margin = 0 };
+            mySpotsMarker.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsPatron"));
+            var favoriteHeart = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.Heart, HorizontalOptions = LayoutOptions.Center, VerticalOptions =LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, FontSize = 16, Padding = 2, Margin = 0 };
             // The two triggers cover IsFavorite true and false and set the heart's colour for
             // each. The heart has no TextColor of its own, so with neither trigger active it keeps
             // the default label colour.
             var favoriteTrigger = new DataTrigger(typeof(WelbeNia.Controls.FontAwesomeIcon)) { Binding = new Binding("IsFavorite"), Value = "True"};
-            favoriteTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = (Color)Xamarin.Forms.Application.Current.Resources["FavoriteColor"] });
+            favoriteTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = Xamarin.Forms.Application.Current.Resources["FavoriteColor"] });
             var unfavoriteTrigger = new DataTrigger(typeof(WelbeNia.Controls.FontAwesomeIcon)) { Binding = new Binding("IsFavorite"), Value = "False" };
-            unfavoriteTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = (Color)Xamarin.Forms.Application.Current.Resources["NotFavoriteColor"] });
-            favoriteStarBorder.Triggers.Add(favoriteTrigger);
-            favoriteStarBorder.Triggers.Add(unfavoriteTrigger);
-            favoriteStack.Children.Add(favoriteIcon);
-            favoriteStack.Children.Add(favoriteStarBorder);
+            unfavoriteTrigger.Setters.Add(new Setter { Property = Label.TextColorProperty, Value = Xamarin.Forms.Application.Current.Resources["NotFavoriteColor"] });
+            favoriteHeart.Triggers.Add(favoriteTrigger);
+            favoriteHeart.Triggers.Add(unfavoriteTrigger);
+            favoriteStack.Children.Add(mySpotsMarker);
+            favoriteStack.Children.Add(favoriteHeart);
 
             var businessNameText = new Label { Margin = new Thickness(5, 0, 0, 0), Padding = 0, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["Primary"], FontSize = 18, VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, MaxLines = 2 };
             // Visibility of the name follows BusinessName through the app's NullBooleanConverter
@@ -85,17 +83,17 @@ namespace WelbeNia.Views
             stackLayout.Children.Add(businessNameText);
             favoriteBorder.Content = stackLayout;
 
-            var promotionGrid = new Grid() { BackgroundColor = Color.White };
-            Grid.SetRow(promotionGrid, 1);
+            var collapsibleGrid = new Grid() { BackgroundColor = Color.White };
+            Grid.SetRow(collapsibleGrid, 1);
             // Two equal 5* rows split the promotion area in half. For example, with 300 units of
             // height the image gets 150 and the blackboard or details get 150.
-            promotionGrid.RowDefinitions.Add(new RowDefinition() { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("5*") });
-            promotionGrid.RowDefinitions.Add(new RowDefinition() { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("5*") });
+            collapsibleGrid.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(5, GridUnitType.Star) });
+            collapsibleGrid.RowDefinitions.Add(new RowDefinition() { Height = new GridLength(5, GridUnitType.Star) });
             var image = new FFImageLoading.Forms.CachedImage()
             {
                 Margin = 0,
             };
-            image.SetValue(Grid.RowProperty, 0);
+            Grid.SetRow(image, 0);
             image.SetBinding(FFImageLoading.Forms.CachedImage.SourceProperty, new Binding("ImageUrl"));
                 // The same bundled image is used while loading and after a failure, so a card
                 // never shows an empty image slot.
@@ -112,38 +110,29 @@ namespace WelbeNia.Views
                 image.DownsampleToViewSize = true;
                 image.HorizontalOptions = LayoutOptions.FillAndExpand;
                 image.Aspect = Aspect.AspectFill;
-            image.Margin = 0;
 
-            promotionGrid.Children.Add(image);
+            collapsibleGrid.Children.Add(image);
 
-            var helo = new StackLayout { VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.FillAndExpand };
+            var blackboardAndDetailsStack = new StackLayout { VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.FillAndExpand };
             // This second half holds the blackboard and, after it, the details panel. Both are
             // stacked in one StackLayout, so opening the details adds its height below the
             // blackboard.
-            Grid.SetRow(helo, 1);
+            Grid.SetRow(blackboardAndDetailsStack, 1);
             var blackboardGrid = new Grid { Margin = 0, Padding = 0, BackgroundColor = Color.White, VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.FillAndExpand };
             // The background image is added to the grid first so the header and body text, added
             // later in the same cell, draw on top of it.
-            var promotionGridImage = new Image { Source = "blackboardBackground.jpg", VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.FillAndExpand, Aspect = Aspect.AspectFill, Margin=0 };
+            var blackboardImage = new Image { Source = "blackboardBackground.jpg", VerticalOptions = LayoutOptions.FillAndExpand, HorizontalOptions = LayoutOptions.FillAndExpand, Aspect = Aspect.AspectFill, Margin=0 };
 
-            blackboardGrid.Children.Add(promotionGridImage);
+            blackboardGrid.Children.Add(blackboardImage);
 
-            var promotionDetails = new StackLayout { Orientation = StackOrientation.Vertical, BackgroundColor = Color.Transparent };
+            var blackboardTextStack = new StackLayout { Orientation = StackOrientation.Vertical, BackgroundColor = Color.Transparent };
             var blackboardHeaderText = new Label { TextColor = Color.AntiqueWhite, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Start, VerticalTextAlignment = TextAlignment.Center, HorizontalTextAlignment = TextAlignment.Center, FontSize = 18, MaxLines=2 };
             // The blackboard header and body appear only while IsBlackboardActive is true.
             // Otherwise only the chalkboard background shows.
             blackboardHeaderText.SetBinding(Label.IsVisibleProperty, new Binding("IsBlackboardActive"));
             var blackboardHeaderSpan = new Span { LineHeight = 1.1 };
             blackboardHeaderSpan.SetBinding(Span.TextProperty, new Binding("BlackboardHeader"));
-            blackboardHeaderText.SetValue(Label.FormattedTextProperty,
-
-            new FormattedString
-            {
-                Spans =
-                                    {
-                                         blackboardHeaderSpan
-                                     }
-            });
+            blackboardHeaderText.FormattedText = new FormattedString { Spans = { blackboardHeaderSpan } };
 
             // Android needs the font file name followed by "#" and the family name, while iOS
             // takes the family name alone. Both entries must name the same font.
@@ -176,14 +165,8 @@ namespace WelbeNia.Views
             blackboardBodyText.SetBinding(Label.IsVisibleProperty, new Binding("IsBlackboardActive"));
             var blackboardBodySpan = new Span { LineHeight = 1.15 };
             blackboardBodySpan.SetBinding(Span.TextProperty, new Binding("BlackboardBody"));
-            blackboardBodyText.SetValue(Label.FormattedTextProperty,
-            new FormattedString
-            {
-                Spans =
-                                    {
-                                         blackboardBodySpan
-                                     }
-            });
+            blackboardBodyText.FormattedText = new FormattedString { Spans = { blackboardBodySpan } };
+
 
             // Same platform split as the header font, here for the body text.
             blackboardBodyText.SetValue(Label.FontFamilyProperty, (string)new OnPlatform<string>
@@ -209,10 +192,10 @@ namespace WelbeNia.Views
             blackboardBodyText.LineBreakMode = LineBreakMode.WordWrap;
             blackboardBodyText.Padding = new Thickness(10, 0, 10, 2);
 
-            promotionDetails.Children.Add(blackboardHeaderText);
-            promotionDetails.Children.Add(blackboardBodyText);
-            blackboardGrid.Children.Add(promotionDetails);
-            helo.Children.Add(blackboardGrid);
+            blackboardTextStack.Children.Add(blackboardHeaderText);
+            blackboardTextStack.Children.Add(blackboardBodyText);
+            blackboardGrid.Children.Add(blackboardTextStack);
+            blackboardAndDetailsStack.Children.Add(blackboardGrid);
 
             var detailsFrame = new Frame();
             detailsFrame.HorizontalOptions = LayoutOptions.FillAndExpand;
@@ -224,7 +207,7 @@ namespace WelbeNia.Views
             // The details panel starts both hidden and fully transparent. Showing it needs
             // IsVisible set to true and Opacity raised from 0; setting only one still leaves it
             // unseen.
-            detailsFrame.IsVisible = (bool)new VisualElement.VisibilityConverter().ConvertFromInvariantString("False");
+            detailsFrame.IsVisible = false;
             detailsFrame.Opacity = 0;
 
             var detailsGrid = new Grid();
@@ -236,24 +219,24 @@ namespace WelbeNia.Views
             detailsTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
             detailsGrid.GestureRecognizers.Add(detailsTapGestureRecognizer);
 
-            detailsGrid.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("*") });
+            detailsGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             // The details grid gives the address and phone all space except a 25-unit bottom row,
             // which holds the code and invitation counts.
-            detailsGrid.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("25") });
+            detailsGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(25) });
 
             var detailsStackLayout = new StackLayout { Orientation = StackOrientation.Vertical};
-            var titleStackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = 0, Margin = new Thickness(5, 20, 0, 0) };
-            Grid.SetColumn(titleStackLayout, 0);
+            var addressStackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = 0, Margin = new Thickness(5, 20, 0, 0) };
+            Grid.SetColumn(addressStackLayout, 0);
 
             var viewInMapIcon = new WelbeNia.Controls.FontAwesomeIcon { Text = WelbeNia.Controls.FontAwesomeIcon.MapMarkerAlt, TextColor = (Color)Xamarin.Forms.Application.Current.Resources["BlackColor"], FontSize = 16, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center };
 
             var viewInMapFrame = new Frame { BorderColor = Color.Transparent, HasShadow = false, Padding = 0, Margin = new Thickness(5, 0, 0, 0) };
-            var smallViewInMapIconTapGestureRecognizer = new TapGestureRecognizer();
+            var viewInMapTapGestureRecognizer = new TapGestureRecognizer();
             // A tap on the address or its "View In Map" text runs the item's LaunchMapCommand
             // rather than a page handler. The pin icon beside it is outside this frame and does
             // not respond.
-            smallViewInMapIconTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("LaunchMapCommand"));
-            viewInMapFrame.GestureRecognizers.Add(smallViewInMapIconTapGestureRecognizer);
+            viewInMapTapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("LaunchMapCommand"));
+            viewInMapFrame.GestureRecognizers.Add(viewInMapTapGestureRecognizer);
 
             var businessInfoStack = new StackLayout { Orientation = StackOrientation.Vertical };
             var businessInfoText = new Label();
@@ -276,9 +259,9 @@ namespace WelbeNia.Views
             businessInfoStack.Children.Add(viewInMapText);
 
             viewInMapFrame.Content = businessInfoStack;
-            titleStackLayout.Children.Add(viewInMapIcon);
-            titleStackLayout.Children.Add(viewInMapFrame);
-            detailsStackLayout.Children.Add(titleStackLayout);
+            addressStackLayout.Children.Add(viewInMapIcon);
+            addressStackLayout.Children.Add(viewInMapFrame);
+            detailsStackLayout.Children.Add(addressStackLayout);
 
             // The phone number is plain text here; no tap action is attached to this row.
             var phoneStackLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Margin = new Thickness(5, 0, 0, 0) };
@@ -311,7 +294,7 @@ namespace WelbeNia.Views
             codesText.Text = "Codes";
             codesText.VerticalOptions = LayoutOptions.Center;
             codesText.Triggers.Add(codesTrigger);
-            var codesInvitesSeperator = new Label { Text = " | ", VerticalOptions = LayoutOptions.Center };
+            var codesInvitesSeparator = new Label { Text = " | ", VerticalOptions = LayoutOptions.Center };
             var invitesCountText = new Label { VerticalOptions = LayoutOptions.Center };
             invitesCountText.SetBinding(Label.TextProperty, new Binding("Invitations"));
             var invitesTrigger = new DataTrigger(typeof(Xamarin.Forms.Label)) { Binding = new Binding("Invitations"), Value = "1" };
@@ -323,28 +306,28 @@ namespace WelbeNia.Views
 
             codesAndInvitesStackLayout.Children.Add(codesCountText);
             codesAndInvitesStackLayout.Children.Add(codesText);
-            codesAndInvitesStackLayout.Children.Add(codesInvitesSeperator);
+            codesAndInvitesStackLayout.Children.Add(codesInvitesSeparator);
             codesAndInvitesStackLayout.Children.Add(invitesCountText);
             codesAndInvitesStackLayout.Children.Add(invitesText);
             detailsGrid.Children.Add(detailsStackLayout);
             detailsGrid.Children.Add(codesAndInvitesStackLayout);
             detailsFrame.Content = detailsGrid;
 
-            helo.Children.Add(detailsFrame);
-            promotionGrid.Children.Add(helo);
+            blackboardAndDetailsStack.Children.Add(detailsFrame);
+            collapsibleGrid.Children.Add(blackboardAndDetailsStack);
 
             var tapLabelGrid = new Grid();
             Grid.SetRow(tapLabelGrid, 2);
             // The 20-unit row matches the root's third row height so the hint label fills it
             // exactly.
-            tapLabelGrid.RowDefinitions.Add(new RowDefinition { Height = (GridLength)new GridLengthTypeConverter().ConvertFromInvariantString("20") });
+            tapLabelGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(20) });
             var tapLabel = new Label { Text = "T A P   F O R   M O R E   I N F O", FontSize = 14, TextColor = Color.Black, VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center, Margin = new Thickness(10, 2, 10, 2) };
             tapLabelGrid.Children.Add(tapLabel);
 
             // Children are placed by the Grid.Row set on each one earlier, not by the order they
             // are added here.
             root.Children.Add(favoriteBorder);
-            root.Children.Add(promotionGrid);
+            root.Children.Add(collapsibleGrid);
             root.Children.Add(tapLabelGrid);
             borderFrame.Content = root;
 
@@ -361,12 +344,12 @@ namespace WelbeNia.Views
             ((INameScope)nameScope).RegisterName("PromotionGrid", root);
             if (root.StyleId == null)
                 root.StyleId = "PromotionGrid";
-            ((INameScope)nameScope).RegisterName("CollapsibleGrid", promotionGrid);
-            if (promotionGrid.StyleId == null)
-                promotionGrid.StyleId = "CollapsibleGrid";
-            ((INameScope)nameScope).RegisterName("BlackboardImage", promotionGridImage);
-            if (promotionGridImage.StyleId == null)
-                promotionGridImage.StyleId = "BlackboardImage";
+            ((INameScope)nameScope).RegisterName("CollapsibleGrid", collapsibleGrid);
+            if (collapsibleGrid.StyleId == null)
+                collapsibleGrid.StyleId = "CollapsibleGrid";
+            ((INameScope)nameScope).RegisterName("BlackboardImage", blackboardImage);
+            if (blackboardImage.StyleId == null)
+                blackboardImage.StyleId = "BlackboardImage";
             ((INameScope)nameScope).RegisterName("PromotionDetails", detailsFrame);
             if (detailsFrame.StyleId == null)
                 detailsFrame.StyleId = "PromotionDetails";

@@ -59,7 +59,7 @@ namespace WelbeNia.Views
 				Margin = new Thickness (0, 0, 0, 0),
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				VerticalOptions = LayoutOptions.FillAndExpand,
-				ItemTemplate = new DataTemplate (LoadDataTemplate)
+				ItemTemplate = new DataTemplate (LoadCarouselItemTemplate)
 			};
 			Carousel.SetBinding (CarouselView.PeekAreaInsetsProperty, new Binding ("CarouselPeek"));
 			Carousel.SetBinding (ItemsView.ItemsSourceProperty, new Binding ("Items"));
@@ -82,8 +82,8 @@ namespace WelbeNia.Views
 			RelativeLayout.SetWidthConstraint (offlineLayout, Constraint.RelativeToParent (parent => parent.Width * 1));
 			RelativeLayout.SetHeightConstraint (offlineLayout, Constraint.RelativeToParent (parent => parent.Height * 1));
 			var offlineMessage = new EmptyMessage ();
-			offlineMessage.SetValue (EmptyMessage.MessageProperty, "Not Connected");
-			offlineMessage.SetValue (EmptyMessage.IconProperty, FontAwesomeIcon.Plug);
+			offlineMessage.Message = "Not Connected";
+			offlineMessage.Icon = FontAwesomeIcon.Plug;
 			offlineLayout.Children.Add (offlineMessage);
 			// Added after the carousel and spinner so the notice covers them when visible.
 			CarouselArea.Children.Add (offlineLayout);
