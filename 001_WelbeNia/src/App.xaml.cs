@@ -71,13 +71,13 @@ namespace WelbeNia
                     // Runs only when the member is already authenticated at a first launch of this
                     // version. A member not signed in then is not registered here.
                     dr.RegisterForNotifications();
-                };
-            };
+                }
+            }
+
         }
 
         public static void SetMainPage(Dictionary<string, string> dict = null)
         {
-            Color backgroundColor = Xamarin.Forms.Color.FromHex("#008fbe");
             Color textColor = Xamarin.Forms.Color.FromHex("#ffffff");
             Color navBarColor = Xamarin.Forms.Color.FromHex("#1A4EA6");
 

@@ -49,13 +49,13 @@ namespace WelbeNia.Controls
 
 				// Example: 50 items with PreloadCount 5 gives 45, so items at index 45 to 49 can
 				// trigger a load.
-				int LowerPosition = Math.Max(itemsList.Count - PreloadCount, 0);
+				int lowerPosition = Math.Max(itemsList.Count - PreloadCount, 0);
 
 				// Only a forward move past the last triggering index, or reaching the final item,
 				// may request a load.
 				if (currentItemIndex > lastPosition || currentItemIndex == itemsList.Count - 1)
 				{
-					if (currentItemIndex >= LowerPosition)
+					if (currentItemIndex >= lowerPosition)
 					{
 						lastPosition = currentItemIndex;
 

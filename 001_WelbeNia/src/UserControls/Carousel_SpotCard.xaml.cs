@@ -14,11 +14,11 @@ namespace WelbeNia.UserControls
 	public partial class Carousel_SpotCard : StackLayout
 	{
 
+        const double expandedHeight = 220;
         /// <summary>
         /// Must match the XAML HeightRequest of 40, which is the collapsed height the control
         /// starts at.
         /// </summary>
-        const double expandedHeight = 220;
         const double retractedHeight = 40;
         bool isFocused { get; set; }
         bool isExpanded { get; set; }
@@ -50,21 +50,21 @@ namespace WelbeNia.UserControls
             {
                 MySpotsMarker.IsVisible = true;
 
-                StackLayout sl = new StackLayout {Orientation = StackOrientation.Horizontal, Margin = new Thickness(0, 0, 5, 0), HorizontalOptions = LayoutOptions.EndAndExpand, HeightRequest = 20 };
-                Label label = new Label
+                StackLayout codesStackLayout = new StackLayout {Orientation = StackOrientation.Horizontal, Margin = new Thickness(0, 0, 5, 0), HorizontalOptions = LayoutOptions.EndAndExpand, HeightRequest = 20 };
+                Label codesCountText = new Label
                 {
                     VerticalOptions = LayoutOptions.Center,
                 };
 
 
-                label.SetBinding(Label.TextProperty, "Codes");
+                codesCountText.SetBinding(Label.TextProperty, "Codes");
                 DataTrigger codesTrigger = new DataTrigger(typeof(Label))
                 {
                     Value = 1
                 };
                 codesTrigger.Binding = new Binding("Codes");
                 codesTrigger.Setters.Add(new Setter { Property = Label.TextProperty, Value = "Code" });
-                Label label2 = new Label
+                Label codesText = new Label
                 {
                     Text = "Codes",
                     VerticalOptions = LayoutOptions.Center,
@@ -73,9 +73,9 @@ namespace WelbeNia.UserControls
                         codesTrigger
                     }
                 };
-                sl.Children.Add(label);
-                sl.Children.Add(label2);
-                ((StackLayout)HeaderLabel.Parent).Children.Add(sl);
+                codesStackLayout.Children.Add(codesCountText);
+                codesStackLayout.Children.Add(codesText);
+                ((StackLayout)HeaderLabel.Parent).Children.Add(codesStackLayout);
 
             }
 
@@ -131,7 +131,7 @@ namespace WelbeNia.UserControls
 
             // When collapsing, the carousel fades out before the height shrinks. When expanding,
             // the height grows first and the carousel fades in about 150 ms later.
-            if (isExpanded.Equals(true))
+            if (isExpanded)
             {
 
                 await Carousel.FadeTo(0, 100, Easing.SinInOut);

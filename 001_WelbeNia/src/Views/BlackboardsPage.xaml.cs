@@ -256,7 +256,7 @@ namespace WelbeNia.Views
             {
                 // The built frames are never added to the page or kept. Only the loop's side
                 // effects on local objects happen here.
-                var itemGrid = new Frame
+                var itemFrame = new Frame
                 {
                     Padding = new Thickness(15, 5, 15, 5),
                     Margin = new Thickness(5, 10, 5, 10),
@@ -268,7 +268,7 @@ namespace WelbeNia.Views
 
                 var gestureRecognizer = new TapGestureRecognizer();
                 gestureRecognizer.Tapped += OnActiveTapped;
-                itemGrid.GestureRecognizers.Add(gestureRecognizer);
+                itemFrame.GestureRecognizers.Add(gestureRecognizer);
 
                 var label = new Label()
                 {
@@ -297,7 +297,7 @@ namespace WelbeNia.Views
 
                 panel.Children.Add(label);
 
-                itemGrid.Content = panel;
+                itemFrame.Content = panel;
             }
         }
 

@@ -8,13 +8,13 @@ namespace WelbeNia.Views
     public partial class PrivacyPage : ContentPage
     {
 
-        string testURL = "https://rewards.example/Home/Privacy";
+        string privacyUrl = "https://rewards.example/Home/Privacy";
 
         public PrivacyPage()
         {
             InitializeComponent();
             // Shows the online policy page, so it needs network access.
-            webView.Source = testURL;
+            webView.Source = privacyUrl;
         }
 
     }

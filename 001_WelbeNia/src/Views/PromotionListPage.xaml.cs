@@ -87,8 +87,8 @@ namespace WelbeNia.Views
             {
                 if (details != null)
                 {
-                    await details.FadeTo(0, (uint)100, Easing.SinInOut);
-                    await tapLabel.FadeTo(1, (uint)50, Easing.SinInOut);
+                    await details.FadeTo(0, 100, Easing.SinInOut);
+                    await tapLabel.FadeTo(1, 50, Easing.SinInOut);
                     details.IsVisible = false;
                 }
 
@@ -114,8 +114,8 @@ namespace WelbeNia.Views
                 if (details != null)
                 {
                     details.IsVisible = true;
-                    await details.FadeTo(1, (uint)100, Easing.SinInOut);
-                    await tapLabel.FadeTo(0, (uint)50, Easing.SinInOut);
+                    await details.FadeTo(1, 100, Easing.SinInOut);
+                    await tapLabel.FadeTo(0, 50, Easing.SinInOut);
                 }
 
             }
@@ -141,7 +141,7 @@ namespace WelbeNia.Views
             var args = e as TappedEventArgs;
             // A parameter of another type ends the handler. A null parameter passes this check,
             // and the expand branch then marks nothing viewed.
-            if (args.Parameter != null & !(args.Parameter is PromotionDetailViewModel))
+            if (args.Parameter != null && !(args.Parameter is PromotionDetailViewModel))
             {
                 return;
             }
@@ -182,8 +182,8 @@ namespace WelbeNia.Views
             {
                 if (details != null)
                 {
-                    await details.FadeTo(0, (uint)150, Easing.SinInOut);
-                    await tapLabel.FadeTo(1, (uint)50, Easing.SinInOut);
+                    await details.FadeTo(0, 150, Easing.SinInOut);
+                    await tapLabel.FadeTo(1, 50, Easing.SinInOut);
                     details.IsVisible = false;
                 }
 
@@ -212,8 +212,8 @@ namespace WelbeNia.Views
                 if (details != null)
                 {
                     details.IsVisible = true;
-                    await details.FadeTo(1, (uint)300, Easing.SinInOut);
-                    await tapLabel.FadeTo(0, (uint)50, Easing.SinInOut);
+                    await details.FadeTo(1, 300, Easing.SinInOut);
+                    await tapLabel.FadeTo(0, 50, Easing.SinInOut);
                 }
 
             }
