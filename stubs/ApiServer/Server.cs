@@ -1,4 +1,4 @@
-// Stand-in for the app's backend: the endpoints of shared/API.md, answered from the in-memory State.
+// Stand-in for the app's backend: the endpoints the app calls, answered from the in-memory State.
 using System;
 using System.Collections.Generic;
 using System.IO;
