@@ -73,7 +73,6 @@ namespace WelbeNia
                     dr.RegisterForNotifications();
                 }
             }
-
         }
 
         public static void SetMainPage(Dictionary<string, string> dict = null)

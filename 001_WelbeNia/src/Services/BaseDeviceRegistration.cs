@@ -70,7 +70,6 @@ namespace WelbeNia.Services
                 };
 
                 await adapter.Post("devicetoken", body);
-
             }
         }
     }

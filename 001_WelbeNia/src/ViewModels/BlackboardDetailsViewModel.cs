@@ -189,7 +189,6 @@ namespace WelbeNia.ViewModels
             IsFavorite = !IsFavorite;
             var service = new Adapter("mobile"); 
             await service.Post<AcceptPromotionResult>($"togglepatronfavorite/{Id}", new { });
-
         }
         #endregion
 

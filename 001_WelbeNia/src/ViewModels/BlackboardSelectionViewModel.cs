@@ -132,7 +132,6 @@ namespace WelbeNia.ViewModels
         public BlackboardSelectionViewModel(string text, bool usesIcon, string icon, Color iconColor)
         {
             _text = text;
-
             _usesIcon = usesIcon;
             _icon = icon;
             _iconColor = iconColor;

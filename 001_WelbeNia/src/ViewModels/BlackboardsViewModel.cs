@@ -111,7 +111,6 @@ namespace WelbeNia.ViewModels
             get
             {
                 return _foldPercentage;
-
             }
         }
         public double TopCardHeight

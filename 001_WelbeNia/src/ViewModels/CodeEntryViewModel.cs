@@ -63,7 +63,6 @@ namespace WelbeNia.ViewModels
                         // Moves on to user registration only after both local validation and the
                         // server check pass.
                         if (validation)
-
                         {
                             // For now we want to disble the back nav
                             var page = new RegistrationUserInfoPage();

@@ -109,7 +109,6 @@ namespace WelbeNia.ViewModels
                 ValidationMessage = "An email is required."
             });
 
-
             Validatables.Add(email);
         }
     }

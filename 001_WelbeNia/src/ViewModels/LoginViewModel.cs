@@ -156,7 +156,6 @@ namespace WelbeNia.ViewModels
                 var deviceRegistration = DependencyService.Get<IDeviceRegistration>();
 
                 deviceRegistration.RegisterForNotifications();
-
             }
 
             return result;

@@ -10,6 +10,5 @@ namespace WelbeNia.ViewModels
         /// value.
         /// </summary>
         public string PrivacyText { get { return new Privacy().privacy; } set { } }
-
     }
 }

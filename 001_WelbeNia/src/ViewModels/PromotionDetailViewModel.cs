@@ -286,7 +286,6 @@ namespace WelbeNia.ViewModels
 
             await adapter.Post<AcceptPromotionResult>("patronviewedcast/" + Promotion.Id, new object());
 
-
             promotion.DidViewCast = true;
         }
 

@@ -97,7 +97,6 @@ namespace WelbeNia.ViewModels
             var deviceRegistration = DependencyService.Get<IDeviceRegistration>();
             deviceRegistration.ClearDeviceToken();
 
-
             WelbeNia.Helpers.Settings.AuthToken = string.Empty;
             WelbeNia.Helpers.Settings.AuthTokenExpiration = DateTime.MinValue;
 

@@ -167,7 +167,6 @@ namespace WelbeNia.Views
             blackboardBodySpan.SetBinding(Span.TextProperty, new Binding("BlackboardBody"));
             blackboardBodyText.FormattedText = new FormattedString { Spans = { blackboardBodySpan } };
 
-
             // Same platform split as the header font, here for the body text.
             blackboardBodyText.SetValue(Label.FontFamilyProperty, (string)new OnPlatform<string>
 
